@@ -500,7 +500,7 @@ namespace AutoDiscoverXMLTool
         {
             public static readonly CachedDelegates Instance = new CachedDelegates();
             public static ResolveEventHandler AssemblyResolveHandler;
-            public static l NoArgHandler;
+            public static MethodInvoker NoArgHandler;
             public static Func<NetworkInterface, bool> NetworkInterfaceFilter;
             public static Func<IPAddress, IPAddress> AddressSelector;
             public static Func<IPAddress, System.Net.IPEndPoint> EndPointSelector;
@@ -509,7 +509,7 @@ namespace AutoDiscoverXMLTool
             public static Func<Heijden.DNS.AnswerRR, Heijden.DNS.Record> RecordSelector;
             public static RemoteCertificateValidationCallback CertificateValidator;
             public static RemoteCertificateValidationCallback CertificateValidator2;
-            public static u<object, CancelEventArgs> CancelHandler;
+            public static CancelEventHandler CancelHandler;
             public static Func<Tuple<string, string, object>, bool> TupleFilter;
             public static Func<Tuple<string, string, object>, bool> TupleFilter2;
 
@@ -534,7 +534,7 @@ namespace AutoDiscoverXMLTool
 
             public frmMain form;
 
-            public l handler;
+            public MethodInvoker handler;
 
             public ScrollState(ScrollState arg0)
             {
@@ -551,7 +551,7 @@ namespace AutoDiscoverXMLTool
                 try
                 {
                     GetScrollRange(form.txtXML.Handle, 1, ref scrollMin, ref scrollMax);
-                    form.xmlScrollPos = Conversions.ToDouble(Operators.DivideObject(form.Invoke(new k<int>(() => GetScrollPos(form.txtXML.Handle, 1))), scrollMax));
+                    form.xmlScrollPos = Conversions.ToDouble(Operators.DivideObject(form.Invoke(new Func<int>(() => GetScrollPos(form.txtXML.Handle, 1))), scrollMax));
                     if (double.IsNaN(form.xmlScrollPos))
                         form.xmlScrollPos = 0.0;
                 }
@@ -787,7 +787,7 @@ namespace AutoDiscoverXMLTool
         {
             public WebBrowser browser;
 
-            public al parent;
+            public TokenRequest parent;
 
             public BrowserState(BrowserState arg0)
             {

@@ -94,7 +94,7 @@ namespace AutoDiscoverXMLTool
                         }
 
                     }
-                    else if (m_.Groups["action"].Value.ToLower() == "redirecteaddr")
+                    else if (m_.Groups["action"].Value.ToLower() == "redirectaddr")
                     {
                         var m = Regex.Match(strResponse, "<redirectAddr>(?<url>[^<]+)", RegexOptions.IgnoreCase);
                         if (m.Success)
@@ -292,6 +292,7 @@ namespace AutoDiscoverXMLTool
                     //Get the web response, read the xml return stream, build the resulting xml result
                     HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
                     Log("Response received from server...");
+                    var shown = new ResponseState(null) { response = webResponse, parent = new CredentialState(null) { credential = creds, form = this } };
 
                     if (webResponse.StatusCode == HttpStatusCode.OK)
                     {
@@ -306,34 +307,7 @@ namespace AutoDiscoverXMLTool
 
                         // UI controls are touched only inside Invoke, so this method can run on a
                         // worker thread.
-                        this.Invoke(new Action(() =>
-                        {
-                            this.txtPrimary.Text = "";
-                            this.txtPrimaryResponse.Text = strResponse;
-
-                            var xml = xmlObj.XmlDocument().SelectNodes("//Protocol");
-                            System.Diagnostics.Debug.WriteLine(xml.Count);
-
-                            if (xml != null)
-                            {
-                                foreach (NodeWrapper node in xml)
-                                {
-                                    this.txtPrimary.Text += "==========================" + "\r\n";
-
-                                    foreach (var key in node.Keys)
-                                    {
-                                        this.txtPrimary.Text += key.ToString() + "=" + node[key].Value + "\r\n";
-
-                                    }
-                                }
-                            }
-                            else
-                            {
-                                this.txtPrimary.Text = "No valid protocol sections found.";
-                            }
-
-                            showAccord("ap1");
-                        }));
+                        this.Invoke(new Action(new XmlResult(null) { xml = strResponse, node = xmlObj, parent = shown }.ShowXml));
 
                         Result = true;
 
@@ -345,18 +319,12 @@ namespace AutoDiscoverXMLTool
                     }
 
 
-                    this.Invoke(new Action(() =>
-                    {
-                        lblProgress.Hide();
-
-                    }));
-
-
                     _lastResponse = webResponse;
 
                     this.Invoke(new Action(() =>
                     {
-                        this.btnShowRawResponseXML.Visible = _lastResponse != null;
+                        shown.ShowResponse();
+                        shown.ShowHeaders();
 
                     }));
 
@@ -369,6 +337,12 @@ namespace AutoDiscoverXMLTool
                     // ex.Response is null for failures with no HTTP reply, such as name resolution
                     // or TLS errors, and those go straight to the error log.
                     HttpWebResponse webResponse = (HttpWebResponse)ex.Response;
+                    if (webResponse != null)
+                    {
+                        _lastResponse = webResponse;
+                        var shown = new ResponseState(null) { response = webResponse, parent = new CredentialState(null) { credential = creds, form = this } };
+                        this.Invoke(new Action(() => { shown.ShowResponse(); shown.ShowHeaders(); }));
+                    }
 
                     if (webResponse != null && webResponse.StatusCode == HttpStatusCode.Unauthorized)
                     {

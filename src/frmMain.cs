@@ -13,7 +13,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace AutoDiscoverXMLTool
 {
-    [DesignerGenerated()]
     public partial class frmMain : Form
     {
         public static Assembly _dnsModule;
