@@ -24,14 +24,23 @@ namespace AutoDiscoverXMLTool.Tests
         /// <summary>What a test does with a modal box instead of closing it.</summary>
         public static Action<Form> Answer;
 
+        private static Control _ui;
+
+        /// <summary>
+        /// Every test runs on one UI thread, as the program has one: WinForms marshals the await
+        /// continuations of the query to the first thread that asks for them.
+        /// </summary>
         public static void Run(Action body)
         {
-            Exception error = null;
-            var thread = new Thread(() =>
+            if (_ui == null)
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                using (var closer = new System.Windows.Forms.Timer { Interval = 100 })
+                var ready = new ManualResetEventSlim();
+                var thread = new Thread(() =>
                 {
+                    _ui = new Control();
+                    _ui.CreateControl();
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    var closer = new System.Windows.Forms.Timer { Interval = 100 };
                     closer.Tick += (s, e) =>
                     {
                         foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
@@ -44,21 +53,31 @@ namespace AutoDiscoverXMLTool.Tests
                         }
                     };
                     closer.Start();
-                    try
-                    {
-                        body();
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
+                    ready.Set();
+                    Application.Run();
+                }) { IsBackground = true };
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.Wait();
+            }
+
+            Exception error = null;
+            var done = new ManualResetEventSlim();
             Closed.Clear();
             Answer = null;
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "the test's UI thread did not end");
+            _ui.BeginInvoke(new MethodInvoker(() =>
+            {
+                try
+                {
+                    body();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                done.Set();
+            }));
+            Assert.True(done.Wait(TimeSpan.FromMinutes(3)), "the test's UI work did not end");
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }

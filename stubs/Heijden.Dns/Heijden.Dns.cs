@@ -1,7 +1,6 @@
 // Stand-in for the Heijden.DNS library, which no package registry serves. It holds only the members
 // that AutoDiscoverXMLTool calls and asks the given DNS servers through the DnsClient package.
 using System.Collections.Generic;
-using System.Linq;
 using System.Net;
 using DnsClient;
 using DnsClient.Protocol;
