@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 using Microsoft.Win32;
 
 namespace AutoDiscoverXMLTool
@@ -99,12 +101,27 @@ namespace AutoDiscoverXMLTool
 
 		private void LinkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start(LinkLabel1.Text);
+			OpenLink(LinkLabel1.Text);
 		}
 
 		private void lnkEllerixWWW_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start("http://" + lnkEllerixWWW.Text);
+			OpenLink("http://" + lnkEllerixWWW.Text);
+		}
+
+		/// <summary>
+		/// Where no browser takes the address, the message names it instead.
+		/// </summary>
+		private static void OpenLink(string address)
+		{
+			try
+			{
+				Process.Start(address);
+			}
+			catch (Win32Exception ex)
+			{
+				Interaction.MsgBox("Unable to open " + address + "\r\n" + ex.Message, MsgBoxStyle.Exclamation, "Open Link");
+			}
 		}
 
 		private void txtMailboxID_Enter(object sender, EventArgs e)
