@@ -43,6 +43,16 @@ namespace AutoDiscoverXMLTool.Tests
                 box.Checked = true;
         }
 
+        /// <summary>Starts the stand-in, runs body on the main window, then stops the stand-in.</summary>
+        private static void WithStandIn(AutodiscoverServer server, Action<frmMain> body)
+        {
+            using (server)
+            {
+                server.Start();
+                Ui.OnMainWindow(body);
+            }
+        }
+
         private static void QueryExplicitUrl(frmMain form, int port, string password = Password)
         {
             SignIn(form, User, password);
@@ -54,102 +64,78 @@ namespace AutoDiscoverXMLTool.Tests
         [Fact]
         public void ExplicitUrl_ShowsTheXml_TheResponse_AndEveryStep()
         {
-            using (var server = new AutodiscoverServer(0, User, Password))
+            var server = new AutodiscoverServer(0, User, Password);
+            WithStandIn(server, form =>
             {
-                server.Start();
-                Ui.Run(() =>
-                {
-                    using (frmMain form = Ui.ShowMain())
-                    {
-                        form.txtHTTPHeaders.Text = "X-Custom = 42\r\nnot a header";
-                        QueryExplicitUrl(form, server.Port);
+                form.txtHTTPHeaders.Text = "X-Custom = 42\r\nnot a header";
+                QueryExplicitUrl(form, server.Port);
 
-                        Assert.Contains("<AutoDiscoverSMTPAddress>" + User + "</AutoDiscoverSMTPAddress>", form.txtXML.Text);
-                        Assert.Contains("Type=\"mapiHttp\"", form.txtXML.Text);
-                        Assert.Equal("42", server.LastPostHeaders["X-Custom"]);
-                        Assert.Equal("1", server.LastPostHeaders["X-MapiHTTPCapability"]);
-                        Assert.IsType<NodeWrapper>(form.gridXML.SelectedObject);
-                        Assert.Same(form.pageXML, form.tabsMain.SelectedTab);
-                        Assert.Contains(Ui.Closed, text => text.StartsWith("AutoDiscover Successful"));
-                        Assert.Equal(HttpStatusCode.OK, ((HttpWebResponse)form.gridResponse.SelectedObject).StatusCode);
-                        Assert.Contains("Content-Type", form.listHeaderNames.Items.Cast<string>());
-                        Assert.Contains("Server responded with a status code of 200 [OK].", form.txtLog.Text);
-                        Assert.StartsWith("Last execution took: ", form.statMain.Text);
-                    }
-                });
-            }
+                Assert.Contains("<AutoDiscoverSMTPAddress>" + User + "</AutoDiscoverSMTPAddress>", form.txtXML.Text);
+                Assert.Contains("Type=\"mapiHttp\"", form.txtXML.Text);
+                Assert.Equal("42", server.LastPostHeaders["X-Custom"]);
+                Assert.Equal("1", server.LastPostHeaders["X-MapiHTTPCapability"]);
+                Assert.IsType<NodeWrapper>(form.gridXML.SelectedObject);
+                Assert.Same(form.pageXML, form.tabsMain.SelectedTab);
+                Assert.Contains(Ui.Closed, text => text.StartsWith("AutoDiscover Successful"));
+                Assert.Equal(HttpStatusCode.OK, ((HttpWebResponse)form.gridResponse.SelectedObject).StatusCode);
+                Assert.Contains("Content-Type", form.listHeaderNames.Items.Cast<string>());
+                Assert.Contains("Server responded with a status code of 200 [OK].", form.txtLog.Text);
+                Assert.StartsWith("Last execution took: ", form.statMain.Text);
+            });
         }
 
         [Fact]
         public void WrongPassword_RetriesWithBasic_AndEndsWithThe401Message()
         {
-            using (var server = new AutodiscoverServer(0, User, Password))
+            var server = new AutodiscoverServer(0, User, Password);
+            WithStandIn(server, form =>
             {
-                server.Start();
-                Ui.Run(() =>
-                {
-                    using (frmMain form = Ui.ShowMain())
-                    {
-                        QueryExplicitUrl(form, server.Port, "wrong");
+                QueryExplicitUrl(form, server.Port, "wrong");
 
-                        Assert.Contains("Integrated authentication failed.  Retrying with BASIC auth...", form.txtLog.Text);
-                        Assert.Contains(Ui.Closed, text => text.StartsWith("[401] Unauthorized"));
-                        Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)form.gridResponse.SelectedObject).StatusCode);
-                        Assert.Contains(form.listHeaderValues.Items.Cast<string>(), value => value.Contains("NTLM"));
-                        Assert.Equal("", form.txtXML.Text);
-                    }
-                });
-            }
+                Assert.Contains("Integrated authentication failed.  Retrying with BASIC auth...", form.txtLog.Text);
+                Assert.Contains(Ui.Closed, text => text.StartsWith("[401] Unauthorized"));
+                Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)form.gridResponse.SelectedObject).StatusCode);
+                Assert.Contains(form.listHeaderValues.Items.Cast<string>(), value => value.Contains("NTLM"));
+                Assert.Equal("", form.txtXML.Text);
+            });
         }
 
         [Fact]
         public void HeaderLists_StayInStep_AndCopyToTheClipboard()
         {
-            using (var server = new AutodiscoverServer(0, User, Password))
+            var server = new AutodiscoverServer(0, User, Password);
+            WithStandIn(server, form =>
             {
-                server.Start();
-                Ui.Run(() =>
-                {
-                    using (frmMain form = Ui.ShowMain())
-                    {
-                        QueryExplicitUrl(form, server.Port);
-                        form.tabsMain.SelectedTab = form.pageWebResponse;
-                        form.listHeaderValues.SelectedIndex = 1;
-                        Assert.Equal(1, form.listHeaderNames.SelectedIndex);
-                        Assert.Equal(form.listHeaderValues.Items[1], form.Label8.Text);
+                QueryExplicitUrl(form, server.Port);
+                form.tabsMain.SelectedTab = form.pageWebResponse;
+                form.listHeaderValues.SelectedIndex = 1;
+                Assert.Equal(1, form.listHeaderNames.SelectedIndex);
+                Assert.Equal(form.listHeaderValues.Items[1], form.Label8.Text);
 
-                        form.btnCopyHeaders.PerformClick();
-                        string[] names = form.listHeaderNames.Items.Cast<string>().ToArray();
-                        Assert.Equal(names.Select((n, i) => n + ": " + form.listHeaderValues.Items[i]), Clipboard.GetText().Split(new[] { "\r\n" }, StringSplitOptions.None));
-                    }
-                });
-            }
+                form.btnCopyHeaders.PerformClick();
+                string[] names = form.listHeaderNames.Items.Cast<string>().ToArray();
+                Assert.Equal(names.Select((n, i) => n + ": " + form.listHeaderValues.Items[i]), Clipboard.GetText().Split(new[] { "\r\n" }, StringSplitOptions.None));
+            });
         }
 
         [Fact]
         public void AutoRequery_QueriesAgainAfterTheCountdown_WithoutTheMessage()
         {
-            using (var server = new AutodiscoverServer(0, User, Password))
+            var server = new AutodiscoverServer(0, User, Password);
+            WithStandIn(server, form =>
             {
-                server.Start();
-                Ui.Run(() =>
-                {
-                    using (frmMain form = Ui.ShowMain())
-                    {
-                        QueryExplicitUrl(form, server.Port);
-                        var first = server.LastPostHeaders;
-                        int messages = Ui.Closed.Count;
-                        Ui.Get<CheckBox>(form, "chkAutoRequery").Checked = true;
-                        Assert.True(Ui.Get<ProgressBar>(form, "progAutoQuery").Visible);
+                QueryExplicitUrl(form, server.Port);
+                var first = server.LastPostHeaders;
+                int messages = Ui.Closed.Count;
+                Ui.Get<CheckBox>(form, "chkAutoRequery").Checked = true;
+                Assert.True(Ui.Get<ProgressBar>(form, "progAutoQuery").Visible);
 
-                        Ui.PumpUntil(() => server.LastPostHeaders != first && form.tabsMain.Enabled, 20);
-                        Ui.PumpUntil(() => form.txtXML.TextLength != 0);
-                        Ui.Get<CheckBox>(form, "chkAutoRequery").Checked = false;
-                        Assert.Equal(messages, Ui.Closed.Count);
-                        Assert.Contains(User, form.txtXML.Text);
-                    }
-                });
-            }
+                Ui.PumpUntil(() => server.LastPostHeaders != first && form.tabsMain.Enabled, 20);
+                Ui.PumpUntil(() => form.txtXML.TextLength != 0);
+                Ui.Get<CheckBox>(form, "chkAutoRequery").Checked = false;
+                Assert.Equal(messages, Ui.Closed.Count);
+                Assert.Contains(User, form.txtXML.Text);
+            });
         }
 
         [Theory]
@@ -158,21 +144,15 @@ namespace AutoDiscoverXMLTool.Tests
         public void AutoResolve_FollowsARedirectCheck_ToTheServiceUrl(string redirect, string logged)
         {
             int port = FreePort();
-            using (var server = new AutodiscoverServer(port, User, Password, redirect, Url(port)))
+            var server = new AutodiscoverServer(port, User, Password, redirect, Url(port));
+            WithStandIn(server, form =>
             {
-                server.Start();
-                Ui.Run(() =>
-                {
-                    using (frmMain form = Ui.ShowMain())
-                    {
-                        LocalStepsOnly(form);
-                        SignIn(form, "user@localhost:" + port);
-                        Ui.GetXml(form, form.btnGetXml);
-                        Assert.Contains(logged + Url(port), form.txtLog.Text);
-                        Assert.Contains("<AutoDiscoverSMTPAddress>user@localhost:" + port + "</AutoDiscoverSMTPAddress>", form.txtXML.Text);
-                    }
-                });
-            }
+                LocalStepsOnly(form);
+                SignIn(form, "user@localhost:" + port);
+                Ui.GetXml(form, form.btnGetXml);
+                Assert.Contains(logged + Url(port), form.txtLog.Text);
+                Assert.Contains("<AutoDiscoverSMTPAddress>user@localhost:" + port + "</AutoDiscoverSMTPAddress>", form.txtXML.Text);
+            });
         }
 
         [Fact]
@@ -180,20 +160,16 @@ namespace AutoDiscoverXMLTool.Tests
         {
             int portB = FreePort();
             using (var serverB = new AutodiscoverServer(portB, User, Password, "redirectUrl", Url(portB)))
-            using (var serverA = new AutodiscoverServer(0, User, Password, "redirectAddr", "other@localhost:" + portB))
             {
                 serverB.Start();
-                serverA.Start();
-                Ui.Run(() =>
+                var serverA = new AutodiscoverServer(0, User, Password, "redirectAddr", "other@localhost:" + portB);
+                WithStandIn(serverA, form =>
                 {
-                    using (frmMain form = Ui.ShowMain())
-                    {
-                        LocalStepsOnly(form);
-                        SignIn(form, "user@localhost:" + serverA.Port);
-                        Ui.GetXml(form, form.btnGetXml);
-                        Assert.Equal("other@localhost:" + portB, form.txtMailboxID.Text);
-                        Assert.Contains("<AutoDiscoverSMTPAddress>other@localhost:" + portB + "</AutoDiscoverSMTPAddress>", form.txtXML.Text);
-                    }
+                    LocalStepsOnly(form);
+                    SignIn(form, "user@localhost:" + serverA.Port);
+                    Ui.GetXml(form, form.btnGetXml);
+                    Assert.Equal("other@localhost:" + portB, form.txtMailboxID.Text);
+                    Assert.Contains("<AutoDiscoverSMTPAddress>other@localhost:" + portB + "</AutoDiscoverSMTPAddress>", form.txtXML.Text);
                 });
             }
         }
@@ -201,23 +177,17 @@ namespace AutoDiscoverXMLTool.Tests
         [Fact]
         public void AutoResolve_TriesTheNextCandidate_WhenOneFails()
         {
-            using (var server = new AutodiscoverServer(0, User, Password))
+            var server = new AutodiscoverServer(0, User, Password);
+            WithStandIn(server, form =>
             {
-                server.Start();
-                Ui.Run(() =>
-                {
-                    using (frmMain form = Ui.ShowMain())
-                    {
-                        LocalStepsOnly(form);
-                        SignIn(form, "user@localhost:" + server.Port);
-                        Ui.GetXml(form, form.btnGetXml);
-                        Assert.Contains("Error when trying " + Url(server.Port), form.txtLog.Text);
-                        Assert.Contains("Trying XML Redirect: https://autodiscover.localhost:" + server.Port, form.txtLog.Text);
-                        Assert.Equal("", form.txtXML.Text);
-                        Assert.Empty(Ui.Closed);
-                    }
-                });
-            }
+                LocalStepsOnly(form);
+                SignIn(form, "user@localhost:" + server.Port);
+                Ui.GetXml(form, form.btnGetXml);
+                Assert.Contains("Error when trying " + Url(server.Port), form.txtLog.Text);
+                Assert.Contains("Trying XML Redirect: https://autodiscover.localhost:" + server.Port, form.txtLog.Text);
+                Assert.Equal("", form.txtXML.Text);
+                Assert.Empty(Ui.Closed);
+            });
         }
 
         private static string[] Candidates(frmMain form) =>

@@ -18,14 +18,11 @@ namespace AutoDiscoverXMLTool.Tests
         {
             using (new OutlookStandIn())
             {
-                Ui.Run(() =>
+                Ui.OnMainWindow(form =>
                 {
-                    using (frmMain form = Ui.ShowMain())
-                    {
-                        Assert.StartsWith("Installed: Outlook 2016 (32bit)\r\nOutlook.exe: v16.0.4266.1001\r\nMSO.dll: v16.0.4266.1001", form.lblOutlookInstallInfo.Text);
-                        Assert.Equal("Outlook on this host supports mapiHTTP: True", form.lblOutlookSupportsMapiHTTP.Text);
-                        Assert.Matches(@"^Microsoft Office/16\.0 \(Windows NT \d+\.\d+; Microsoft Outlook 16\.0\.4266; Pro\)$", form.txtUserAgent.Text);
-                    }
+                    Assert.StartsWith("Installed: Outlook 2016 (32bit)\r\nOutlook.exe: v16.0.4266.1001\r\nMSO.dll: v16.0.4266.1001", form.lblOutlookInstallInfo.Text);
+                    Assert.Equal("Outlook on this host supports mapiHTTP: True", form.lblOutlookSupportsMapiHTTP.Text);
+                    Assert.Matches(@"^Microsoft Office/16\.0 \(Windows NT \d+\.\d+; Microsoft Outlook 16\.0\.4266; Pro\)$", form.txtUserAgent.Text);
                 });
             }
         }
@@ -33,36 +30,33 @@ namespace AutoDiscoverXMLTool.Tests
         [Fact]
         public void ChosenRelease_ListsItsBuildsNewestFirst_AndSetsTheUserAgent()
         {
-            Ui.Run(() =>
+            Ui.OnMainWindow(form =>
             {
-                using (frmMain form = Ui.ShowMain())
-                {
-                    form.tabsMain.SelectedTab = form.pageMainAdvancedOptions;
-                    form.chkSendLocalOutlookVersion.Checked = false;
-                    Assert.True(form.grpUseSpecificOutlookVersion.Enabled);
+                form.tabsMain.SelectedTab = form.pageMainAdvancedOptions;
+                form.chkSendLocalOutlookVersion.Checked = false;
+                Assert.True(form.grpUseSpecificOutlookVersion.Enabled);
 
-                    form.cboOutlookVersion.SelectedItem = "Outlook 2013";
-                    List<Version> builds = form.cboOfficeFileVersion.Items.Cast<frmMain.VersionEx>().Select(v => v.ver).ToList();
-                    Assert.Equal(25, builds.Count);
-                    Assert.Equal(builds.OrderByDescending(v => v), builds);
-                    Assert.Equal("15.0.4737.1000", form.txtMSOVersion.Text);
-                    Assert.Matches(@"^Microsoft Office/15\.0 \(Windows NT \d+\.\d+; Microsoft Outlook 15\.0\.4737; Pro\)$", form.txtUserAgent.Text);
-                    Assert.True(form.lblMapiHttpSupported.Visible);
+                form.cboOutlookVersion.SelectedItem = "Outlook 2013";
+                List<Version> builds = form.cboOfficeFileVersion.Items.Cast<frmMain.VersionEx>().Select(v => v.ver).ToList();
+                Assert.Equal(25, builds.Count);
+                Assert.Equal(builds.OrderByDescending(v => v), builds);
+                Assert.Equal("15.0.4737.1000", form.txtMSOVersion.Text);
+                Assert.Matches(@"^Microsoft Office/15\.0 \(Windows NT \d+\.\d+; Microsoft Outlook 15\.0\.4737; Pro\)$", form.txtUserAgent.Text);
+                Assert.True(form.lblMapiHttpSupported.Visible);
 
-                    form.cboOfficeFileVersion.SelectedIndex = builds.IndexOf(new Version("15.0.4569.1503"));
-                    Assert.Equal("15.0.4569.1503", form.txtMSOVersion.Text);
-                    Assert.False(form.lblMapiHttpSupported.Visible);
+                form.cboOfficeFileVersion.SelectedIndex = builds.IndexOf(new Version("15.0.4569.1503"));
+                Assert.Equal("15.0.4569.1503", form.txtMSOVersion.Text);
+                Assert.False(form.lblMapiHttpSupported.Visible);
 
-                    form.txtMSOVersion.Text = "15.0.x";
-                    Ui.Call(form.txtMSOVersion, "OnValidating", new CancelEventArgs());
-                    Assert.StartsWith("Must be a verion string", form.EP.GetError(form.cboOfficeFileVersion));
+                form.txtMSOVersion.Text = "15.0.x";
+                Ui.Call(form.txtMSOVersion, "OnValidating", new CancelEventArgs());
+                Assert.StartsWith("Must be a verion string", form.EP.GetError(form.cboOfficeFileVersion));
 
-                    form.chkUseCustomUserAgent.Checked = false;
-                    Assert.True(form.txtUserAgent.Enabled);
+                form.chkUseCustomUserAgent.Checked = false;
+                Assert.True(form.txtUserAgent.Enabled);
 
-                    form.cboOutlookVersion.SelectedItem = "Outlook 2007";
-                    Assert.Empty(form.cboOfficeFileVersion.Items);
-                }
+                form.cboOutlookVersion.SelectedItem = "Outlook 2007";
+                Assert.Empty(form.cboOfficeFileVersion.Items);
             });
         }
 
@@ -91,38 +85,35 @@ namespace AutoDiscoverXMLTool.Tests
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(AutoDiscoverKey))
                     key.SetValue("ExcludeSrvRecord", 1);
                 Registry.CurrentUser.CreateSubKey(ExchangeKey).Dispose();
-                Ui.Run(() =>
+                Ui.OnMainWindow(form =>
                 {
-                    using (frmMain form = Ui.ShowMain())
+                    Assert.True(form.chkExcludeSrvRecord.Checked);
+                    Assert.True(form.lblOverrides.Visible);
+
+                    form.tabsMain.SelectedTab = form.pageMainAdvancedOptions;
+                    form.tabsAdvanced.SelectedTab = form.pageAdvancedOverrides;
+                    form.chkExcludeScpLookup.Checked = true;
+                    form.chkMapiHttpDisabled.Checked = true;
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(AutoDiscoverKey, true))
                     {
-                        Assert.True(form.chkExcludeSrvRecord.Checked);
-                        Assert.True(form.lblOverrides.Visible);
-
-                        form.tabsMain.SelectedTab = form.pageMainAdvancedOptions;
-                        form.tabsAdvanced.SelectedTab = form.pageAdvancedOverrides;
-                        form.chkExcludeScpLookup.Checked = true;
-                        form.chkMapiHttpDisabled.Checked = true;
-                        using (RegistryKey key = Registry.CurrentUser.OpenSubKey(AutoDiscoverKey, true))
-                        {
-                            Assert.Equal(1, key.GetValue("ExcludeScpLookup"));
-                            key.SetValue("ExcludeSrvRecord", 0);
-                        }
-                        using (RegistryKey key = Registry.CurrentUser.OpenSubKey(ExchangeKey))
-                            Assert.Equal(1, key.GetValue("MapiHttpDisabled"));
-
-                        form.btnReloadOverrides.PerformClick();
-                        Assert.False(form.chkExcludeSrvRecord.Checked);
-                        form.chkExcludeScpLookup.Checked = false;
-                        form.chkMapiHttpDisabled.Checked = false;
-                        form.tabsMain.SelectedTab = form.pageGetXml;
-                        Assert.False(form.lblOverrides.Visible);
-
-                        form.tabsMain.SelectedTab = form.pageMainAdvancedOptions;
-                        form.btnExcludeSrvRecord.PerformClick();
-                        Assert.Equal(form.Panel18.MaximumSize.Height, form.Panel18.Height);
-                        form.btnExcludeSrvRecord.PerformClick();
-                        Assert.Equal(form.Panel18.MinimumSize.Height, form.Panel18.Height);
+                        Assert.Equal(1, key.GetValue("ExcludeScpLookup"));
+                        key.SetValue("ExcludeSrvRecord", 0);
                     }
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(ExchangeKey))
+                        Assert.Equal(1, key.GetValue("MapiHttpDisabled"));
+
+                    form.btnReloadOverrides.PerformClick();
+                    Assert.False(form.chkExcludeSrvRecord.Checked);
+                    form.chkExcludeScpLookup.Checked = false;
+                    form.chkMapiHttpDisabled.Checked = false;
+                    form.tabsMain.SelectedTab = form.pageGetXml;
+                    Assert.False(form.lblOverrides.Visible);
+
+                    form.tabsMain.SelectedTab = form.pageMainAdvancedOptions;
+                    form.btnExcludeSrvRecord.PerformClick();
+                    Assert.Equal(form.Panel18.MaximumSize.Height, form.Panel18.Height);
+                    form.btnExcludeSrvRecord.PerformClick();
+                    Assert.Equal(form.Panel18.MinimumSize.Height, form.Panel18.Height);
                 });
             }
         }
@@ -141,22 +132,19 @@ namespace AutoDiscoverXMLTool.Tests
                     key.SetValue("contoso.com", file);
                     key.SetValue("fabrikam.com", file + ".missing");
                 }
-                Ui.Run(() =>
+                Ui.OnMainWindow(form =>
                 {
-                    using (frmMain form = Ui.ShowMain())
-                    {
-                        form.tabsMain.SelectedTab = form.pageMainAdvancedOptions;
-                        form.tabsAdvanced.SelectedTab = form.pageAdvancedOverrides;
-                        form.btnPreferLocalXML.PerformClick();
-                        form.btnScanForLocalXML.PerformClick();
-                        Assert.Equal(new[] { "contoso.com" }, form.cboLocalXmlDomains.Items.Cast<KeyValuePair<string, string>>().Select(d => d.Key));
-                        Assert.True(form.grpLocalXML.Enabled);
+                    form.tabsMain.SelectedTab = form.pageMainAdvancedOptions;
+                    form.tabsAdvanced.SelectedTab = form.pageAdvancedOverrides;
+                    form.btnPreferLocalXML.PerformClick();
+                    form.btnScanForLocalXML.PerformClick();
+                    Assert.Equal(new[] { "contoso.com" }, form.cboLocalXmlDomains.Items.Cast<KeyValuePair<string, string>>().Select(d => d.Key));
+                    Assert.True(form.grpLocalXML.Enabled);
 
-                        form.btnLoadLocalXML.PerformClick();
-                        Assert.Equal(Xml, form.txtXML.Text);
-                        Assert.IsType<NodeWrapper>(form.gridXML.SelectedObject);
-                        Assert.Same(form.pageXML, form.tabsMain.SelectedTab);
-                    }
+                    form.btnLoadLocalXML.PerformClick();
+                    Assert.Equal(Xml, form.txtXML.Text);
+                    Assert.IsType<NodeWrapper>(form.gridXML.SelectedObject);
+                    Assert.Same(form.pageXML, form.tabsMain.SelectedTab);
                 });
             }
         }

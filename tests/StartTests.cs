@@ -67,27 +67,21 @@ namespace AutoDiscoverXMLTool.Tests
         [Fact]
         public void MainWindow_WithoutOutlook_SaysSoWithoutAsking()
         {
-            Ui.Run(() =>
+            Ui.OnMainWindow(form =>
             {
-                using (frmMain form = Ui.ShowMain())
-                {
-                    Assert.Equal("Outlook does not appear to be installed on this host.", form.lblOutlookInstallInfo.Text);
-                    Assert.Equal("Cannot determine if Outlook is installed", form.lblOutlookSupportsMapiHTTP.Text);
-                    Assert.Empty(Ui.Closed);
-                }
+                Assert.Equal("Outlook does not appear to be installed on this host.", form.lblOutlookInstallInfo.Text);
+                Assert.Equal("Cannot determine if Outlook is installed", form.lblOutlookSupportsMapiHTTP.Text);
+                Assert.Empty(Ui.Closed);
             });
         }
 
         [Fact]
         public void LicenseLabel_OpensTheAgreement()
         {
-            Ui.Run(() =>
+            Ui.OnMainWindow(form =>
             {
-                using (frmMain form = Ui.ShowMain())
-                {
-                    Ui.Call(form.Label33, "OnClick", EventArgs.Empty);
-                    Assert.Contains(Ui.Closed, text => text.StartsWith("License Agreement"));
-                }
+                Ui.Call(form.Label33, "OnClick", EventArgs.Empty);
+                Assert.Contains(Ui.Closed, text => text.StartsWith("License Agreement"));
             });
         }
 
@@ -99,44 +93,38 @@ namespace AutoDiscoverXMLTool.Tests
         [InlineData("/o=Org/cn=Recipients/cn=user", "", "", "", "txtUserAgent", "Value Required")]
         public void GetXml_RefusesInputItCannotSend(string mailbox, string user, string password, string userAgent, string control, string error)
         {
-            Ui.Run(() =>
+            Ui.OnMainWindow(form =>
             {
-                using (frmMain form = Ui.ShowMain())
-                {
-                    form.txtMailboxID.Text = mailbox;
-                    form.txtAuthenticateAs.Text = user;
-                    form.txtPassword.Text = password;
-                    form.txtUserAgent.Text = userAgent;
-                    form.btnGetXml.PerformClick();
-                    Ui.Pump(200);
-                    Assert.StartsWith(error, form.EP.GetError(Ui.Get<Control>(form, control)));
-                    Assert.Equal("", form.txtLog.Text);
-                    Assert.True(form.tabsMain.Enabled);
-                }
+                form.txtMailboxID.Text = mailbox;
+                form.txtAuthenticateAs.Text = user;
+                form.txtPassword.Text = password;
+                form.txtUserAgent.Text = userAgent;
+                form.btnGetXml.PerformClick();
+                Ui.Pump(200);
+                Assert.StartsWith(error, form.EP.GetError(Ui.Get<Control>(form, control)));
+                Assert.Equal("", form.txtLog.Text);
+                Assert.True(form.tabsMain.Enabled);
             });
         }
 
         [Fact]
         public void Hints_FollowTheFocus_AndAnX500IdNeedsAnExplicitHost()
         {
-            Ui.Run(() =>
+            Ui.OnMainWindow(form =>
             {
-                using (frmMain form = Ui.ShowMain())
-                {
-                    Ui.Call(form.txtMailboxID, "OnEnter", EventArgs.Empty);
-                    Assert.True(form.lblMailboxIDHint.Visible);
-                    Ui.Call(form.txtMailboxID, "OnLeave", EventArgs.Empty);
-                    Assert.False(form.lblMailboxIDHint.Visible);
-                    Ui.Call(form.txtAuthenticateAs, "OnEnter", EventArgs.Empty);
-                    Assert.True(form.lblUsernameHint.Visible);
+                Ui.Call(form.txtMailboxID, "OnEnter", EventArgs.Empty);
+                Assert.True(form.lblMailboxIDHint.Visible);
+                Ui.Call(form.txtMailboxID, "OnLeave", EventArgs.Empty);
+                Assert.False(form.lblMailboxIDHint.Visible);
+                Ui.Call(form.txtAuthenticateAs, "OnEnter", EventArgs.Empty);
+                Assert.True(form.lblUsernameHint.Visible);
 
-                    form.txtMailboxID.Text = "/o=Org/ou=Group/cn=Recipients/cn=user";
-                    Ui.Call(form.txtMailboxID, "OnLostFocus", EventArgs.Empty);
-                    Assert.True(form.lblX500RequiresHostname.Visible);
-                    form.chkAutoResolveURL.Checked = false;
-                    Assert.False(form.lblX500RequiresHostname.Visible);
-                    Assert.True(form.grpAutoDiscoverHost.Enabled);
-                }
+                form.txtMailboxID.Text = "/o=Org/ou=Group/cn=Recipients/cn=user";
+                Ui.Call(form.txtMailboxID, "OnLostFocus", EventArgs.Empty);
+                Assert.True(form.lblX500RequiresHostname.Visible);
+                form.chkAutoResolveURL.Checked = false;
+                Assert.False(form.lblX500RequiresHostname.Visible);
+                Assert.True(form.grpAutoDiscoverHost.Enabled);
             });
         }
     }

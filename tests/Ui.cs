@@ -103,13 +103,18 @@ namespace AutoDiscoverXMLTool.Tests
             }
         }
 
-        /// <summary>The main window, shown, as the program opens it behind the license gate.</summary>
-        public static frmMain ShowMain()
+        /// <summary>Runs body with the main window shown, as the program opens it behind the license gate.</summary>
+        public static void OnMainWindow(Action<frmMain> body)
         {
-            var form = new frmMain();
-            form.Show();
-            Pump(200);
-            return form;
+            Run(() =>
+            {
+                using (var form = new frmMain())
+                {
+                    form.Show();
+                    Pump(200);
+                    body(form);
+                }
+            });
         }
 
         /// <summary>Clicks a button and waits until the query it started has ended.</summary>
