@@ -125,6 +125,8 @@ namespace AutoDiscoverXMLTool
                 redirectURL = "";
             }
 
+            // Closing the response frees its connection for the next request.
+            webResponse.Close();
             return redirectURL;
 
         }
@@ -320,6 +322,9 @@ namespace AutoDiscoverXMLTool
 
 
                     _lastResponse = webResponse;
+                    // Close frees the connection; the status and headers stay readable for the
+                    // HTTP Response tab.
+                    webResponse.Close();
 
                     this.Invoke(new Action(() =>
                     {
@@ -342,22 +347,26 @@ namespace AutoDiscoverXMLTool
                         _lastResponse = webResponse;
                         var shown = new ResponseState(null) { response = webResponse, parent = new CredentialState(null) { credential = creds, form = this } };
                         this.Invoke(new Action(() => { shown.ShowResponse(); shown.ShowHeaders(); }));
+                        webResponse.Close();
                     }
 
                     if (webResponse != null && webResponse.StatusCode == HttpStatusCode.Unauthorized)
                     {
                         var ah = webResponse.GetResponseHeader("WWW-Authenticate");
-                        if (!String.IsNullOrEmpty(ah) && ah.StartsWith("Bearer", StringComparison.OrdinalIgnoreCase))
+                        // A token is fetched once; a 401 to the request that carried it ends the
+                        // loop with the logged error below.
+                        if (!useModernAuth && !String.IsNullOrEmpty(ah) && ah.StartsWith("Bearer", StringComparison.OrdinalIgnoreCase))
                         {
                             Log("AutoDiscover requires a modern authentication token.  Waiting for user response...");
                             useModernAuth = true;
 
                             // The token is fetched on the UI thread so that the sign-in dialog
                             // belongs to it. Invoke returns object, and a null result becomes an
-                            // empty tuple through GetValueOrDefault.
+                            // empty tuple through GetValueOrDefault. Without credentials the sign-in
+                            // starts with no name.
                             var result = (this.Invoke(new Func<(string, string, DateTime)>(() =>
                             {
-                                return GetModernAuthToken(creds.UserName, creds.Password);
+                                return GetModernAuthToken(creds?.UserName ?? "", creds?.Password ?? "");
 
                             })) as (string, string, DateTime)?).GetValueOrDefault();
 
@@ -377,7 +386,7 @@ namespace AutoDiscoverXMLTool
                                 continue;
                             }
                         }
-                        else if (!UseBasicAuth)
+                        else if (!UseBasicAuth && !useModernAuth)
                         {
                             // Because UseBasicAuth is now true, a later non-Bearer 401 skips this
                             // branch and ends the loop with the logged error, so BASIC is tried at
@@ -517,9 +526,9 @@ namespace AutoDiscoverXMLTool
                     // these event handlers detect the sign-in result returned through the browser location
                     WebBrowserDocumentCompletedEventHandler documentCompleted = (s, e) =>
                     {
-                        // This reads the fragment from the browser's current Url, while the scheme
-                        // check uses the event's Url.
-                        var hash = wb.Url.Fragment.TrimStart(new char[] { '#' });
+                        // With response_mode=query the code comes in the query. This reads the
+                        // browser's current Url, while the scheme check uses the event's Url.
+                        var query = wb.Url.Query.TrimStart(new char[] { '?' });
 
                         // Reaching this scheme ends the dialog with no code captured.
                         if (e.Url.Scheme.ToLower().Replace(":", "") == "ms-appx-web")
@@ -530,19 +539,19 @@ namespace AutoDiscoverXMLTool
                             return;
                         }
 
-                        if (hash.StartsWith("access_token="))
+                        if (query.StartsWith("code="))
                         {
-                            var match = Regex.Match(hash, "(?<=access_token\\s*=\")([^\"]+)", RegexOptions.IgnoreCase).Value;
+                            var match = Regex.Match(query, "(?<=code=)[^&]+", RegexOptions.IgnoreCase).Value;
 
                             if (match != null)
-                                accessToken = match;
+                                accessToken = Uri.UnescapeDataString(match);
 
                             dlgWebRedir.DialogResult = DialogResult.OK;
 
                         }
-                        else if (hash.StartsWith("error="))
+                        else if (query.StartsWith("error="))
                         {
-                            var match = Regex.Match(hash, "(?<=error\\s*=\")([^\"]+)", RegexOptions.IgnoreCase).Value;
+                            var match = Regex.Match(query, "(?<=error=)[^&]+", RegexOptions.IgnoreCase).Value;
 
                             if (match != null)
                                 accessToken = "error=" + match;
@@ -554,7 +563,7 @@ namespace AutoDiscoverXMLTool
                     };
                     WebBrowserNavigatingEventHandler navigating = (s, e) =>
                     {
-                        var hash = e.Url.Fragment.TrimStart(new char[] { '#' });
+                        var query = e.Url.Query.TrimStart(new char[] { '?' });
 
                         if (e.Url.Scheme.ToLower().Replace(":", "") == "ms-appx-web")
                         {
@@ -562,19 +571,19 @@ namespace AutoDiscoverXMLTool
                             return;
                         }
 
-                        if (hash.StartsWith("access_token="))
+                        if (query.StartsWith("code="))
                         {
-                            var match = Regex.Match(hash, "(?<=access_token\\s*=\")([^\"]+)", RegexOptions.IgnoreCase).Value;
+                            var match = Regex.Match(query, "(?<=code=)[^&]+", RegexOptions.IgnoreCase).Value;
 
                             if (match != null)
-                                accessToken = match;
+                                accessToken = Uri.UnescapeDataString(match);
 
                             dlgWebRedir.DialogResult = DialogResult.OK;
 
                         }
-                        else if (hash.StartsWith("error="))
+                        else if (query.StartsWith("error="))
                         {
-                            var match = Regex.Match(hash, "(?<=error\\s*=\")([^\"]+)", RegexOptions.IgnoreCase).Value;
+                            var match = Regex.Match(query, "(?<=error=)[^&]+", RegexOptions.IgnoreCase).Value;
 
                             if (match != null)
                                 accessToken = "error=" + match;
@@ -599,35 +608,23 @@ namespace AutoDiscoverXMLTool
                     wb.Url = new Uri(sb.ToString());
 
                     // hack to set the password if it has been provided
+                    var fill = new System.Windows.Forms.Timer { Interval = 500 };
                     if (!String.IsNullOrEmpty(password))
                     {
-                        // The background thread polls every 500 ms and ends only once the password
-                        // field appears. IsBackground keeps it from holding the process open.
-                        var thread = new Thread(() =>
+                        // The timer ticks on the dialog's thread, the browser's own, every 500 ms
+                        // until the password field appears. It is disposed once the dialog closes.
+                        fill.Tick += (s, e) =>
                         {
-                            while (wb.ReadyState != WebBrowserReadyState.Complete)
+                            if (wb.ReadyState == WebBrowserReadyState.Complete && wb.Document.GetElementById("passwordInput") != null)
                             {
+                                fill.Stop();
+                                var elem = wb.Document.GetElementById("passwordInput");
+                                elem.SetAttribute("value", password);
+                                wb.Document.GetElementById("submitButton").InvokeMember("click");
+                                wb.ShowLogin();
                             }
-
-                            while (true)
-                            {
-                                if (wb.Document.GetElementById("passwordInput") != null)
-                                {
-                                    var elem = wb.Document.GetElementById("passwordInput");
-                                    elem.SetAttribute("value", password);
-                                    wb.Document.GetElementById("submitButton").InvokeMember("click");
-                                    wb.ShowLogin();
-                                    break;
-                                }
-
-                                Thread.Sleep(500);
-
-                            }
-                        });
-
-                        thread.IsBackground = true;
-                        thread.SetApartmentState(ApartmentState.STA);
-                        thread.Start();
+                        };
+                        fill.Start();
 
                     }
 
@@ -636,7 +633,8 @@ namespace AutoDiscoverXMLTool
                     else
                         dlgWebRedir.ShowDialog();
 
-                    // The handlers are detached before the browser is disposed.
+                    // The timer and the handlers are done with before the browser is disposed.
+                    fill.Dispose();
                     wb.DocumentCompleted -= documentCompleted;
                     wb.Navigating -= navigating;
                     wb.NewWindow -= newWindow;

@@ -270,14 +270,14 @@ namespace AutoDiscoverXMLTool
 						if (Operators.CompareString(chk.Tag.ToString(), "ad", false) == 0)
 						{
 							var fi = GetMSODLLVersion();
-							using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Office"))
+							using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Office", true))
 							{
 								if (rk is not null)
 								{
 									// The key is per-version, e.g.
 									// Office\16.0\Outlook\AutoDiscover for file version 16.0.x. A
-									// missing subkey is not created here.
-									using (RegistryKey rkoutlook = rk.OpenSubKey(fi.FileMajorPart + "." + fi.FileMinorPart + @"\Outlook\AutoDiscover", true))
+									// missing subkey is created.
+									using (RegistryKey rkoutlook = rk.CreateSubKey(fi.FileMajorPart + "." + fi.FileMinorPart + @"\Outlook\AutoDiscover"))
 									{
 										// An int argument is stored as a DWORD, 1 when checked and
 										// 0 when not.
@@ -380,12 +380,19 @@ namespace AutoDiscoverXMLTool
 			{
 				string d = File.ReadAllText(Conversions.ToString(cboLocalXmlDomains.SelectedValue));
 				// The object initializer assigns XmlResolver before InnerXml, so the document is
-				// parsed with no resolver. Malformed XML throws here, before txtXML or the grid
-				// change.
-				var node = new NodeWrapper(new XmlDocument() { XmlResolver = null, InnerXml = d });
-				txtXML.Text = d;
-				this.gridXML.SelectedObject = node;
-				tabsMain.SelectedTab = pageXML;
+				// parsed with no resolver. Malformed XML is reported, and txtXML and the grid keep
+				// what they showed.
+				try
+				{
+					var node = new NodeWrapper(new XmlDocument() { XmlResolver = null, InnerXml = d });
+					txtXML.Text = d;
+					this.gridXML.SelectedObject = node;
+					tabsMain.SelectedTab = pageXML;
+				}
+				catch (XmlException ex)
+				{
+					Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation, "Error loading local XML");
+				}
 			}
 		}
 

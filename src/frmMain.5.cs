@@ -66,6 +66,7 @@ namespace AutoDiscoverXMLTool
 							}
 							catch (Exception ex)
 							{
+								(ex as WebException)?.Response?.Close();
 								Log("Error when trying " + candidate.URL + ":\r\n" + ex.Message);
 							}
 						}

@@ -19,7 +19,7 @@ namespace AutoDiscoverXMLTool.Tests
 
         private static string Url(int port) => "http://localhost:" + port + "/autodiscover/autodiscover.xml";
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

@@ -119,11 +119,30 @@ namespace AutoDiscoverXMLTool.Tests
         }
 
         [Fact]
+        public void Override_CreatesTheVersionKey_WhereOutlookHasNone()
+        {
+            using (new OutlookStandIn())
+            using (new RegistryScope(Registry.CurrentUser, @"Software\Microsoft\Office"))
+            {
+                Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Office").Dispose();
+                Ui.OnMainWindow(form =>
+                {
+                    form.tabsMain.SelectedTab = form.pageMainAdvancedOptions;
+                    form.tabsAdvanced.SelectedTab = form.pageAdvancedOverrides;
+                    form.chkExcludeScpLookup.Checked = true;
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(AutoDiscoverKey))
+                        Assert.Equal(1, key?.GetValue("ExcludeScpLookup"));
+                });
+            }
+        }
+
+        [Fact]
         public void LocalXml_ListsTheDomainsWithAFile_AndLoadsTheChosenOne()
         {
             string file = Path.Combine(Ui.TempDir(), "contoso.xml");
             const string Xml = "<Autodiscover><Response><Account><Action>settings</Action></Account></Response></Autodiscover>";
             File.WriteAllText(file, Xml);
+            File.WriteAllText(file + ".bad", "<Autodiscover><Response>");
             using (new OutlookStandIn())
             using (new RegistryScope(Registry.CurrentUser, @"Software\Microsoft\Office"))
             {
@@ -131,6 +150,7 @@ namespace AutoDiscoverXMLTool.Tests
                 {
                     key.SetValue("contoso.com", file);
                     key.SetValue("fabrikam.com", file + ".missing");
+                    key.SetValue("tailspin.com", file + ".bad");
                 }
                 Ui.OnMainWindow(form =>
                 {
@@ -138,13 +158,19 @@ namespace AutoDiscoverXMLTool.Tests
                     form.tabsAdvanced.SelectedTab = form.pageAdvancedOverrides;
                     form.btnPreferLocalXML.PerformClick();
                     form.btnScanForLocalXML.PerformClick();
-                    Assert.Equal(new[] { "contoso.com" }, form.cboLocalXmlDomains.Items.Cast<KeyValuePair<string, string>>().Select(d => d.Key));
+                    Assert.Equal(new[] { "contoso.com", "tailspin.com" }, form.cboLocalXmlDomains.Items.Cast<KeyValuePair<string, string>>().Select(d => d.Key));
                     Assert.True(form.grpLocalXML.Enabled);
 
                     form.btnLoadLocalXML.PerformClick();
                     Assert.Equal(Xml, form.txtXML.Text);
                     Assert.IsType<NodeWrapper>(form.gridXML.SelectedObject);
                     Assert.Same(form.pageXML, form.tabsMain.SelectedTab);
+
+                    form.tabsMain.SelectedTab = form.pageMainAdvancedOptions;
+                    form.cboLocalXmlDomains.SelectedIndex = 1;
+                    form.btnLoadLocalXML.PerformClick();
+                    Assert.Contains(Ui.Closed, text => text.StartsWith("Error loading local XML"));
+                    Assert.Equal(Xml, form.txtXML.Text);
                 });
             }
         }
