@@ -17,13 +17,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = tabsMain_SelectedIndexChanged;
-                var obj = _tabsMain;
-                if( obj is object )
-                    obj.SelectedIndexChanged -= handler;
+                var control = _tabsMain;
+                if( control is object )
+                    control.SelectedIndexChanged -= handler;
                 _tabsMain = value;
-                obj = _tabsMain;
-                if( obj is object )
-                    obj.SelectedIndexChanged += handler;
+                control = _tabsMain;
+                if( control is object )
+                    control.SelectedIndexChanged += handler;
             }
         }
 
@@ -52,13 +52,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = btnGetXml_Click;
-                var obj = _btnGetXml;
-                if( obj is object )
-                    obj.Click -= handler;
+                var control = _btnGetXml;
+                if( control is object )
+                    control.Click -= handler;
                 _btnGetXml = value;
-                obj = _btnGetXml;
-                if( obj is object )
-                    obj.Click += handler;
+                control = _btnGetXml;
+                if( control is object )
+                    control.Click += handler;
             }
         }
 
@@ -131,21 +131,21 @@ namespace AutoDiscoverXMLTool
                 EventHandler handler = txtAuthenticateAs_Enter;
                 EventHandler handler1 = txtAuthenticateAs_GotFocus;
                 EventHandler handler2 = txtAuthenticateAs_Leave;
-                var obj = _txtAuthenticateAs;
-                if( obj is object )
+                var control = _txtAuthenticateAs;
+                if( control is object )
                 {
-                    obj.Enter -= handler;
-                    obj.GotFocus -= handler1;
-                    obj.Leave -= handler2;
+                    control.Enter -= handler;
+                    control.GotFocus -= handler1;
+                    control.Leave -= handler2;
                 }
 
                 _txtAuthenticateAs = value;
-                obj = _txtAuthenticateAs;
-                if( obj is object )
+                control = _txtAuthenticateAs;
+                if( control is object )
                 {
-                    obj.Enter += handler;
-                    obj.GotFocus += handler1;
-                    obj.Leave += handler2;
+                    control.Enter += handler;
+                    control.GotFocus += handler1;
+                    control.Leave += handler2;
                 }
             }
         }
@@ -191,21 +191,21 @@ namespace AutoDiscoverXMLTool
                 EventHandler handler = txtMailboxID_Enter;
                 EventHandler handler1 = txtMailboxID_Leave;
                 EventHandler handler2 = txtMailboxID_LostFocus;
-                var obj = _txtMailboxID;
-                if( obj is object )
+                var control = _txtMailboxID;
+                if( control is object )
                 {
-                    obj.Enter -= handler;
-                    obj.Leave -= handler1;
-                    obj.LostFocus -= handler2;
+                    control.Enter -= handler;
+                    control.Leave -= handler1;
+                    control.LostFocus -= handler2;
                 }
 
                 _txtMailboxID = value;
-                obj = _txtMailboxID;
-                if( obj is object )
+                control = _txtMailboxID;
+                if( control is object )
                 {
-                    obj.Enter += handler;
-                    obj.Leave += handler1;
-                    obj.LostFocus += handler2;
+                    control.Enter += handler;
+                    control.Leave += handler1;
+                    control.LostFocus += handler2;
                 }
             }
         }
@@ -347,13 +347,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = chkMapiHttp_CheckedChanged;
-                var obj = _chkMapiHttp;
-                if( obj is object )
-                    obj.CheckedChanged -= handler;
+                var control = _chkMapiHttp;
+                if( control is object )
+                    control.CheckedChanged -= handler;
                 _chkMapiHttp = value;
-                obj = _chkMapiHttp;
-                if( obj is object )
-                    obj.CheckedChanged += handler;
+                control = _chkMapiHttp;
+                if( control is object )
+                    control.CheckedChanged += handler;
             }
         }
 
@@ -452,13 +452,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = listHeaderNames_SelectedIndexChanged;
-                var obj = _listHeaderNames;
-                if( obj is object )
-                    obj.SelectedIndexChanged -= handler;
+                var control = _listHeaderNames;
+                if( control is object )
+                    control.SelectedIndexChanged -= handler;
                 _listHeaderNames = value;
-                obj = _listHeaderNames;
-                if( obj is object )
-                    obj.SelectedIndexChanged += handler;
+                control = _listHeaderNames;
+                if( control is object )
+                    control.SelectedIndexChanged += handler;
             }
         }
 
@@ -473,13 +473,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = btnCopyHeaders_Click;
-                var obj = _btnCopyHeaders;
-                if( obj is object )
-                    obj.Click -= handler;
+                var control = _btnCopyHeaders;
+                if( control is object )
+                    control.Click -= handler;
                 _btnCopyHeaders = value;
-                obj = _btnCopyHeaders;
-                if( obj is object )
-                    obj.Click += handler;
+                control = _btnCopyHeaders;
+                if( control is object )
+                    control.Click += handler;
             }
         }
 
@@ -494,13 +494,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = listHeaderNames_SelectedIndexChanged;
-                var obj = _listHeaderValues;
-                if( obj is object )
-                    obj.SelectedIndexChanged -= handler;
+                var control = _listHeaderValues;
+                if( control is object )
+                    control.SelectedIndexChanged -= handler;
                 _listHeaderValues = value;
-                obj = _listHeaderValues;
-                if( obj is object )
-                    obj.SelectedIndexChanged += handler;
+                control = _listHeaderValues;
+                if( control is object )
+                    control.SelectedIndexChanged += handler;
             }
         }
 
@@ -571,13 +571,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = lblMailboxIDHint_Click;
-                var obj = _lblMailboxIDHint;
-                if( obj is object )
-                    obj.Click -= handler;
+                var control = _lblMailboxIDHint;
+                if( control is object )
+                    control.Click -= handler;
                 _lblMailboxIDHint = value;
-                obj = _lblMailboxIDHint;
-                if( obj is object )
-                    obj.Click += handler;
+                control = _lblMailboxIDHint;
+                if( control is object )
+                    control.Click += handler;
             }
         }
 
@@ -592,13 +592,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = lblUsernameHint_Click;
-                var obj = _lblUsernameHint;
-                if( obj is object )
-                    obj.Click -= handler;
+                var control = _lblUsernameHint;
+                if( control is object )
+                    control.Click -= handler;
                 _lblUsernameHint = value;
-                obj = _lblUsernameHint;
-                if( obj is object )
-                    obj.Click += handler;
+                control = _lblUsernameHint;
+                if( control is object )
+                    control.Click += handler;
             }
         }
 
@@ -683,13 +683,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = chkSendLocalOutlookVersion_CheckedChanged;
-                var obj = _chkSendLocalOutlookVersion;
-                if( obj is object )
-                    obj.CheckedChanged -= handler;
+                var control = _chkSendLocalOutlookVersion;
+                if( control is object )
+                    control.CheckedChanged -= handler;
                 _chkSendLocalOutlookVersion = value;
-                obj = _chkSendLocalOutlookVersion;
-                if( obj is object )
-                    obj.CheckedChanged += handler;
+                control = _chkSendLocalOutlookVersion;
+                if( control is object )
+                    control.CheckedChanged += handler;
             }
         }
 
@@ -718,13 +718,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = chkAutoResolveURL_CheckedChanged;
-                var obj = _chkAutoResolveURL;
-                if( obj is object )
-                    obj.CheckedChanged -= handler;
+                var control = _chkAutoResolveURL;
+                if( control is object )
+                    control.CheckedChanged -= handler;
                 _chkAutoResolveURL = value;
-                obj = _chkAutoResolveURL;
-                if( obj is object )
-                    obj.CheckedChanged += handler;
+                control = _chkAutoResolveURL;
+                if( control is object )
+                    control.CheckedChanged += handler;
             }
         }
 
@@ -798,23 +798,23 @@ namespace AutoDiscoverXMLTool
                 EventHandler handler1 = cboOfficeFileVersion_DropDownClosed;
                 EventHandler handler2 = cboOfficeFileVersion_Enter;
                 EventHandler handler3 = cboOfficeFileVersion_SelectedIndexChanged;
-                var obj = _cboOfficeFileVersion;
-                if( obj is object )
+                var control = _cboOfficeFileVersion;
+                if( control is object )
                 {
-                    obj.DropDown -= handler;
-                    obj.DropDownClosed -= handler1;
-                    obj.Enter -= handler2;
-                    obj.SelectedIndexChanged -= handler3;
+                    control.DropDown -= handler;
+                    control.DropDownClosed -= handler1;
+                    control.Enter -= handler2;
+                    control.SelectedIndexChanged -= handler3;
                 }
 
                 _cboOfficeFileVersion = value;
-                obj = _cboOfficeFileVersion;
-                if( obj is object )
+                control = _cboOfficeFileVersion;
+                if( control is object )
                 {
-                    obj.DropDown += handler;
-                    obj.DropDownClosed += handler1;
-                    obj.Enter += handler2;
-                    obj.SelectedIndexChanged += handler3;
+                    control.DropDown += handler;
+                    control.DropDownClosed += handler1;
+                    control.Enter += handler2;
+                    control.SelectedIndexChanged += handler3;
                 }
             }
         }
@@ -830,13 +830,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = cboOutlookVersion_SelectedIndexChanged;
-                var obj = _cboOutlookVersion;
-                if( obj is object )
-                    obj.SelectedIndexChanged -= handler;
+                var control = _cboOutlookVersion;
+                if( control is object )
+                    control.SelectedIndexChanged -= handler;
                 _cboOutlookVersion = value;
-                obj = _cboOutlookVersion;
-                if( obj is object )
-                    obj.SelectedIndexChanged += handler;
+                control = _cboOutlookVersion;
+                if( control is object )
+                    control.SelectedIndexChanged += handler;
             }
         }
 
@@ -865,13 +865,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = btnGetXml_Click;
-                var obj = _btnGetXmlAdvanced;
-                if( obj is object )
-                    obj.Click -= handler;
+                var control = _btnGetXmlAdvanced;
+                if( control is object )
+                    control.Click -= handler;
                 _btnGetXmlAdvanced = value;
-                obj = _btnGetXmlAdvanced;
-                if( obj is object )
-                    obj.Click += handler;
+                control = _btnGetXmlAdvanced;
+                if( control is object )
+                    control.Click += handler;
             }
         }
 
@@ -886,13 +886,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = chkUseCustomUserAgent_CheckedChanged;
-                var obj = _chkUseCustomUserAgent;
-                if( obj is object )
-                    obj.CheckedChanged -= handler;
+                var control = _chkUseCustomUserAgent;
+                if( control is object )
+                    control.CheckedChanged -= handler;
                 _chkUseCustomUserAgent = value;
-                obj = _chkUseCustomUserAgent;
-                if( obj is object )
-                    obj.CheckedChanged += handler;
+                control = _chkUseCustomUserAgent;
+                if( control is object )
+                    control.CheckedChanged += handler;
             }
         }
 
@@ -963,13 +963,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = chkPreferLocalXML_CheckedChanged;
-                var obj = _chkPreferLocalXML;
-                if( obj is object )
-                    obj.CheckedChanged -= handler;
+                var control = _chkPreferLocalXML;
+                if( control is object )
+                    control.CheckedChanged -= handler;
                 _chkPreferLocalXML = value;
-                obj = _chkPreferLocalXML;
-                if( obj is object )
-                    obj.CheckedChanged += handler;
+                control = _chkPreferLocalXML;
+                if( control is object )
+                    control.CheckedChanged += handler;
             }
         }
 
@@ -1012,13 +1012,13 @@ namespace AutoDiscoverXMLTool
             set
             {
                 EventHandler handler = btnLoadLocalXML_Click;
-                var obj = _btnLoadLocalXML;
-                if( obj is object )
-                    obj.Click -= handler;
+                var control = _btnLoadLocalXML;
+                if( control is object )
+                    control.Click -= handler;
                 _btnLoadLocalXML = value;
-                obj = _btnLoadLocalXML;
-                if( obj is object )
-                    obj.Click += handler;
+                control = _btnLoadLocalXML;
+                if( control is object )
+                    control.Click += handler;
             }
         }
 

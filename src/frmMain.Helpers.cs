@@ -35,14 +35,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                LinkLabelLinkClickedEventHandler previousValue = LinkLabel1_LinkClicked;
-                LinkLabel currentValue = _LinkLabel1;
-                if (currentValue != null)
-                    currentValue.LinkClicked -= previousValue;
+                LinkLabelLinkClickedEventHandler handler = LinkLabel1_LinkClicked;
+                LinkLabel control = _LinkLabel1;
+                if (control != null)
+                    control.LinkClicked -= handler;
                 _LinkLabel1 = value;
-                currentValue = _LinkLabel1;
-                if (currentValue != null)
-                    currentValue.LinkClicked += previousValue;
+                control = _LinkLabel1;
+                if (control != null)
+                    control.LinkClicked += handler;
             }
         }
 
@@ -58,14 +58,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler previousValue = Label33_Click;
-                Label currentValue = _Label33;
-                if (currentValue != null)
-                    currentValue.Click -= previousValue;
+                EventHandler handler = Label33_Click;
+                Label control = _Label33;
+                if (control != null)
+                    control.Click -= handler;
                 _Label33 = value;
-                currentValue = _Label33;
-                if (currentValue != null)
-                    currentValue.Click += previousValue;
+                control = _Label33;
+                if (control != null)
+                    control.Click += handler;
             }
         }
 
@@ -81,14 +81,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                LinkLabelLinkClickedEventHandler previousValue = lnkEllerixWWW_LinkClicked;
-                LinkLabel currentValue = _lnkEllerixWWW;
-                if (currentValue != null)
-                    currentValue.LinkClicked -= previousValue;
+                LinkLabelLinkClickedEventHandler handler = lnkEllerixWWW_LinkClicked;
+                LinkLabel control = _lnkEllerixWWW;
+                if (control != null)
+                    control.LinkClicked -= handler;
                 _lnkEllerixWWW = value;
-                currentValue = _lnkEllerixWWW;
-                if (currentValue != null)
-                    currentValue.LinkClicked += previousValue;
+                control = _lnkEllerixWWW;
+                if (control != null)
+                    control.LinkClicked += handler;
             }
         }
 
@@ -110,14 +110,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler previousValue = btnPreferLocalXML_Click;
-                Button currentValue = _Button1;
-                if (currentValue != null)
-                    currentValue.Click -= previousValue;
+                EventHandler handler = btnPreferLocalXML_Click;
+                Button control = _Button1;
+                if (control != null)
+                    control.Click -= handler;
                 _Button1 = value;
-                currentValue = _Button1;
-                if (currentValue != null)
-                    currentValue.Click += previousValue;
+                control = _Button1;
+                if (control != null)
+                    control.Click += handler;
             }
         }
 
@@ -131,14 +131,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler previousValue = chkPreferLocalXML_CheckedChanged;
-                CheckBox currentValue = _chkExcludeCachedXmlFiles;
-                if (currentValue != null)
-                    currentValue.CheckedChanged -= previousValue;
+                EventHandler handler = chkPreferLocalXML_CheckedChanged;
+                CheckBox control = _chkExcludeCachedXmlFiles;
+                if (control != null)
+                    control.CheckedChanged -= handler;
                 _chkExcludeCachedXmlFiles = value;
-                currentValue = _chkExcludeCachedXmlFiles;
-                if (currentValue != null)
-                    currentValue.CheckedChanged += previousValue;
+                control = _chkExcludeCachedXmlFiles;
+                if (control != null)
+                    control.CheckedChanged += handler;
             }
         }
 
@@ -154,21 +154,21 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                CancelEventHandler previousValue = txtMSOVersion_Validating;
-                EventHandler previousValue1 = txtMSOVersion_TextChanged;
-                TextBox currentValue = _txtMSOVersion;
-                if (currentValue != null)
+                CancelEventHandler handler = txtMSOVersion_Validating;
+                EventHandler handler1 = txtMSOVersion_TextChanged;
+                TextBox control = _txtMSOVersion;
+                if (control != null)
                 {
-                    currentValue.Validating -= previousValue;
-                    currentValue.TextChanged -= previousValue1;
+                    control.Validating -= handler;
+                    control.TextChanged -= handler1;
                 }
 
                 _txtMSOVersion = value;
-                currentValue = _txtMSOVersion;
-                if (currentValue != null)
+                control = _txtMSOVersion;
+                if (control != null)
                 {
-                    currentValue.Validating += previousValue;
-                    currentValue.TextChanged += previousValue1;
+                    control.Validating += handler;
+                    control.TextChanged += handler1;
                 }
             }
         }
@@ -185,14 +185,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler previousValue = btnReloadOverrides_Click;
-                Button currentValue = _btnReloadOverrides;
-                if (currentValue != null)
-                    currentValue.Click -= previousValue;
+                EventHandler handler = btnReloadOverrides_Click;
+                Button control = _btnReloadOverrides;
+                if (control != null)
+                    control.Click -= handler;
                 _btnReloadOverrides = value;
-                currentValue = _btnReloadOverrides;
-                if (currentValue != null)
-                    currentValue.Click += previousValue;
+                control = _btnReloadOverrides;
+                if (control != null)
+                    control.Click += handler;
             }
         }
 
@@ -208,14 +208,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler previousValue = btnScanForLocalXML_Click;
-                Button currentValue = _btnScanForLocalXML;
-                if (currentValue != null)
-                    currentValue.Click -= previousValue;
+                EventHandler handler = btnScanForLocalXML_Click;
+                Button control = _btnScanForLocalXML;
+                if (control != null)
+                    control.Click -= handler;
                 _btnScanForLocalXML = value;
-                currentValue = _btnScanForLocalXML;
-                if (currentValue != null)
-                    currentValue.Click += previousValue;
+                control = _btnScanForLocalXML;
+                if (control != null)
+                    control.Click += handler;
             }
         }
 
@@ -241,14 +241,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler previousValue = timerStatus_Tick;
-                System.Windows.Forms.Timer currentValue = _timerStatus;
-                if (currentValue != null)
-                    currentValue.Tick -= previousValue;
+                EventHandler handler = timerStatus_Tick;
+                System.Windows.Forms.Timer control = _timerStatus;
+                if (control != null)
+                    control.Tick -= handler;
                 _timerStatus = value;
-                currentValue = _timerStatus;
-                if (currentValue != null)
-                    currentValue.Tick += previousValue;
+                control = _timerStatus;
+                if (control != null)
+                    control.Tick += handler;
             }
         }
 
@@ -262,14 +262,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler previousValue = timerAutoQuery_Tick;
-                System.Windows.Forms.Timer currentValue = _timerAutoQuery;
-                if (currentValue != null)
-                    currentValue.Tick -= previousValue;
+                EventHandler handler = timerAutoQuery_Tick;
+                System.Windows.Forms.Timer control = _timerAutoQuery;
+                if (control != null)
+                    control.Tick -= handler;
                 _timerAutoQuery = value;
-                currentValue = _timerAutoQuery;
-                if (currentValue != null)
-                    currentValue.Tick += previousValue;
+                control = _timerAutoQuery;
+                if (control != null)
+                    control.Tick += handler;
             }
         }
 
@@ -287,14 +287,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler previousValue = chkAutoRequery_CheckedChanged;
-                CheckBox currentValue = _chkAutoRequery;
-                if (currentValue != null)
-                    currentValue.CheckedChanged -= previousValue;
+                EventHandler handler = chkAutoRequery_CheckedChanged;
+                CheckBox control = _chkAutoRequery;
+                if (control != null)
+                    control.CheckedChanged -= handler;
                 _chkAutoRequery = value;
-                currentValue = _chkAutoRequery;
-                if (currentValue != null)
-                    currentValue.CheckedChanged += previousValue;
+                control = _chkAutoRequery;
+                if (control != null)
+                    control.CheckedChanged += handler;
             }
         }
 
@@ -308,14 +308,14 @@ namespace AutoDiscoverXMLTool
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler previousValue = btnGetXml_Click;
-                Button currentValue = _btnGetXmlFromReturn;
-                if (currentValue != null)
-                    currentValue.Click -= previousValue;
+                EventHandler handler = btnGetXml_Click;
+                Button control = _btnGetXmlFromReturn;
+                if (control != null)
+                    control.Click -= handler;
                 _btnGetXmlFromReturn = value;
-                currentValue = _btnGetXmlFromReturn;
-                if (currentValue != null)
-                    currentValue.Click += previousValue;
+                control = _btnGetXmlFromReturn;
+                if (control != null)
+                    control.Click += handler;
             }
         }
 
