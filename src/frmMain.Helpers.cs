@@ -555,10 +555,8 @@ namespace AutoDiscoverXMLTool
                     if (double.IsNaN(form.xmlScrollPos))
                         form.xmlScrollPos = 0.0;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    ProjectData.SetProjectError(ex);
-                    ProjectData.ClearProjectError();
                 }
             }
 
@@ -571,10 +569,8 @@ namespace AutoDiscoverXMLTool
                     SetScrollPos(form.txtXML.Handle, 1, checked((int)Math.Round(form.xmlScrollPos * scrollMax)), true);
                     SendMessage(form.txtXML.Handle, EM_LINESCROLL, 0, checked((int)Math.Round(unchecked(form.txtXML.Lines.Length) * form.xmlScrollPos - 1.0)));
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    ProjectData.SetProjectError(ex);
-                    ProjectData.ClearProjectError();
                 }
             }
         }

@@ -50,12 +50,11 @@ namespace AutoDiscoverXMLTool
 			waitCount = 1;
 			_timerAutoRequeryCount = 0;
 			InitializeComponent();
-			AppDomain currentDomain = AppDomain.CurrentDomain;
 			// Any assembly request whose name starts with "heijden", in any case, gets the
 			// assembly the static constructor picked. Other requests get null and resolve as
 			// usual. This must be hooked up before any method that uses Heijden.DNS types first
 			// runs.
-			currentDomain.AssemblyResolve += (object s, ResolveEventArgs a) => a.Name.ToLower().StartsWith("heijden") ? _dnsModule : null;
+			AppDomain.CurrentDomain.AssemblyResolve += (object s, ResolveEventArgs a) => a.Name.ToLower().StartsWith("heijden") ? _dnsModule : null;
 		}
 
 		/// <summary>
@@ -65,13 +64,12 @@ namespace AutoDiscoverXMLTool
 		private List<IPAddress> GetDNSipAddresses()
 		{
 			List<IPAddress> list = new List<IPAddress>();
-			NetworkInterface[] allNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
-			foreach (NetworkInterface networkInterface in allNetworkInterfaces.Where(n => n.OperationalStatus == OperationalStatus.Up))
+			foreach (NetworkInterface networkInterface in NetworkInterface.GetAllNetworkInterfaces().Where(n => n.OperationalStatus == OperationalStatus.Up))
 			{
-				IPInterfaceProperties iPProperties = networkInterface.GetIPProperties();
-				if (iPProperties.GatewayAddresses.Count != 0 && iPProperties.DnsAddresses.Count != 0)
+				IPInterfaceProperties properties = networkInterface.GetIPProperties();
+				if (properties.GatewayAddresses.Count != 0 && properties.DnsAddresses.Count != 0)
 				{
-					list.AddRange(iPProperties.DnsAddresses.Select(ip => new IPAddress(ip.GetAddressBytes())));
+					list.AddRange(properties.DnsAddresses.Select(ip => new IPAddress(ip.GetAddressBytes())));
 					return list;
 				}
 			}
@@ -89,37 +87,37 @@ namespace AutoDiscoverXMLTool
 			List<AutoDiscoverHost> list = new List<AutoDiscoverHost>();
 			Log("Getting a list of AutoDiscover urls to use...");
 			Log("Getting currently configured DNS servers from host...");
-			List<IPAddress> list2 = GetDNSipAddresses();
-			foreach (IPAddress item in list2)
+			List<IPAddress> dnsServers = GetDNSipAddresses();
+			foreach (IPAddress dnsServer in dnsServers)
 			{
-				Log("    DNS IP: " + item.ToString());
+				Log("    DNS IP: " + dnsServer.ToString());
 			}
-			if (list2.Count == 0)
+			if (dnsServers.Count == 0)
 			{
 				throw new Exception("Unable to determine DNS server addresses from the local host.  Check the network adapters and that network connectivity exists.");
 			}
 			// InStr is 1-based and returns 0 when '@' is absent, so any result above 0 means an
 			// '@' is present.
-			if (!Operators.ConditionalCompareObjectGreater(Strings.InStr(txtMailboxID.Text, "@", CompareMethod.Binary), 0, false))
+			if (Strings.InStr(txtMailboxID.Text, "@", CompareMethod.Binary) <= 0)
 			{
 				Log("Unable to use AutoResolver for the URL selection because the provided mailbox ID is not an email address.  Please provide an explicit AutoDiscover URL or host in the advanced options.");
 				return list;
 			}
 			Log("Attempting to determine the AutoDiscover endpoint to use.");
-			string text = txtMailboxID.Text.Split(new char[1] { '@' })[1].Trim();
+			string mailDomain = txtMailboxID.Text.Split(new char[1] { '@' })[1].Trim();
 			if (!chkExcludeExplicitO365Endpoint.Checked)
 			{
 				Log("Checking to see of mailbox ID is Office 365");
-				if (text.IndexOf("onmicrosoft.com") > 0)
+				if (mailDomain.IndexOf("onmicrosoft.com") > 0)
 				{
 					Log("Mailbox SMTP ends with 'onmicrosoft.com'.  Using host 'autodiscover-s.outlook.com' for query.");
 					list.Add(new AutoDiscoverHost("https://autodiscover-s.outlook.com/autodiscover/autodiscover.xml", "O365", "Explicit Office 365 Endpoint"));
 					return list;
 				}
-				Log("Checking MX record for '" + text + "' to determine if it is Office 365.");
-				Heijden.DNS.Resolver resolver = new Heijden.DNS.Resolver(list2.Select(ip => new IPEndPoint(ip, 53)).ToArray());
-				Heijden.DNS.Response response = resolver.Query(text, Heijden.DNS.QType.MX);
-				Log("MX query returned " + Conversions.ToString(response.Answers.Count) + " records");
+				Log("Checking MX record for '" + mailDomain + "' to determine if it is Office 365.");
+				Heijden.DNS.Resolver resolver = new Heijden.DNS.Resolver(dnsServers.Select(ip => new IPEndPoint(ip, 53)).ToArray());
+				Heijden.DNS.Response response = resolver.Query(mailDomain, Heijden.DNS.QType.MX);
+				Log("MX query returned " + response.Answers.Count + " records");
 				if (response != null && response.Answers.Count != 0)
 				{
 					foreach (Heijden.DNS.AnswerRR answer in response.Answers)
@@ -150,29 +148,26 @@ namespace AutoDiscoverXMLTool
 			if (!chkExcludeScpLookup.Checked)
 			{
 				Log("Checking local domain SCP records, if host is domain joined.");
-				List<string> list3 = null;
+				List<string> scpUrls = null;
 				try
 				{
 					// A null result triggers one retry with the mail domain, but an empty list
 					// does not. An exception is appended to UnhandledExceptions.txt in the
 					// application folder and handled the same as finding nothing.
-					list3 = ScpLookup.SCP.GetScpUrls(text, string.Empty, Log);
-					if (list3 == null)
+					scpUrls = ScpLookup.SCP.GetScpUrls(mailDomain, string.Empty, Log);
+					if (scpUrls == null)
 					{
 						Log("Re-checking local domain SCP records using mail domain as endpoint.");
-						list3 = ScpLookup.SCP.GetScpUrls(text, text, Log);
+						scpUrls = ScpLookup.SCP.GetScpUrls(mailDomain, mailDomain, Log);
 					}
 				}
 				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(ex);
-					Exception ex2 = ex;
-					File.AppendAllText(MyProject.Application.Info.DirectoryPath + "\\UnhandledExceptions.txt", DateAndTime.Now.ToString("s") + ":: " + Process.GetCurrentProcess().ProcessName + " - Current Method: frmMain.ResolveAutoDiscoverURLs\r\n\t" + ex2.Message + "\r\n\r\n\r\n");
-					ProjectData.ClearProjectError();
+					File.AppendAllText(MyProject.Application.Info.DirectoryPath + "\\UnhandledExceptions.txt", DateAndTime.Now.ToString("s") + ":: " + Process.GetCurrentProcess().ProcessName + " - Current Method: frmMain.ResolveAutoDiscoverURLs\r\n\t" + ex.Message + "\r\n\r\n\r\n");
 				}
-				if (list3 != null && list3.Count != 0)
+				if (scpUrls != null && scpUrls.Count != 0)
 				{
-					list.Add(new AutoDiscoverHost(list3[0], "SCP", "Service Connection Point (SCP)"));
+					list.Add(new AutoDiscoverHost(scpUrls[0], "SCP", "Service Connection Point (SCP)"));
 				}
 				else
 				{
@@ -190,45 +185,41 @@ namespace AutoDiscoverXMLTool
 			else
 			{
 				Log("Search for locally cached AutoDiscover.xml files.");
-				string text2 = Path.Combine(Interaction.Environ("localappdata"), "Microsoft\\Outlook");
-				if (Directory.Exists(text2))
+				string outlookFolder = Path.Combine(Interaction.Environ("localappdata"), "Microsoft\\Outlook");
+				if (Directory.Exists(outlookFolder))
 				{
 					// The regex is not anchored, so it matches anywhere in the full path, but it
 					// still needs 32 hex characters right before " - AutoDiscover.xml".
-					string[] array = Directory.GetFiles(text2, "* - autodiscover.xml").Where(f => Regex.IsMatch(f, "[a-f0-9]{32} - AutoDiscover.xml", RegexOptions.IgnoreCase)).ToArray();
-					Log("    Found " + Conversions.ToString(array.Count()) + " files");
-					string[] array2 = array;
-					foreach (string text3 in array2)
+					string[] cachedFiles = Directory.GetFiles(outlookFolder, "* - autodiscover.xml").Where(f => Regex.IsMatch(f, "[a-f0-9]{32} - AutoDiscover.xml", RegexOptions.IgnoreCase)).ToArray();
+					Log("    Found " + cachedFiles.Count() + " files");
+					foreach (string cachedFile in cachedFiles)
 					{
 						try
 						{
-							string input = File.ReadAllText(text3);
+							string input = File.ReadAllText(cachedFile);
 							// Only cache files whose AutoDiscoverSMTPAddress ends in "@" plus the
 							// domain count. The domain is placed into the pattern as is, so each
 							// '.' in it matches any character.
-							if (!string.IsNullOrEmpty(input) && Regex.IsMatch(input, "<AutoDiscoverSMTPAddress>[^<]+@" + text + "<", RegexOptions.IgnoreCase))
+							if (!string.IsNullOrEmpty(input) && Regex.IsMatch(input, "<AutoDiscoverSMTPAddress>[^<]+@" + mailDomain + "<", RegexOptions.IgnoreCase))
 							{
 								Match match = Regex.Match(input, "<owaurl[^>]+>(?<url>[^<]+)", RegexOptions.IgnoreCase);
 								if (match.Success)
 								{
-									Match match2 = Regex.Match(match.Groups["url"].Value, "(?:https?://|^)(?<host>[^/]+)", RegexOptions.IgnoreCase);
-									if (match2.Success)
+									Match hostMatch = Regex.Match(match.Groups["url"].Value, "(?:https?://|^)(?<host>[^/]+)", RegexOptions.IgnoreCase);
+									if (hostMatch.Success)
 									{
-										string text4 = "https://" + match2.Groups["host"].Value + "/autodiscover/autodiscover.xml";
-										if (!list.Contains(new AutoDiscoverHost(text4, "CACHED", "Cached URL")))
+										string cachedUrl = "https://" + hostMatch.Groups["host"].Value + "/autodiscover/autodiscover.xml";
+										if (!list.Contains(new AutoDiscoverHost(cachedUrl, "CACHED", "Cached URL")))
 										{
-											list.Add(new AutoDiscoverHost(text4, "CACHED", "Cached URL"));
-											Log("        Added " + match2.Groups["host"].Value + " as an AutoDiscover host from: " + Path.GetFileName(text3));
+											list.Add(new AutoDiscoverHost(cachedUrl, "CACHED", "Cached URL"));
+											Log("        Added " + hostMatch.Groups["host"].Value + " as an AutoDiscover host from: " + Path.GetFileName(cachedFile));
 										}
 									}
 								}
 							}
 						}
-						catch (Exception ex3)
+						catch (Exception)
 						{
-							ProjectData.SetProjectError(ex3);
-							Exception ex4 = ex3;
-							ProjectData.ClearProjectError();
 						}
 					}
 				}
@@ -236,21 +227,21 @@ namespace AutoDiscoverXMLTool
 			}
 			if (chkExcludeHttpsRootDomain.Checked)
 			{
-				Log("Skipping AutoDiscover queries to " + text + " due to registry option: ExcludeHttpsRootDomain");
+				Log("Skipping AutoDiscover queries to " + mailDomain + " due to registry option: ExcludeHttpsRootDomain");
 			}
 			else
 			{
 				// The https root URL can be added twice, once tagged ROOT here and once tagged
 				// REDIRECT below, unless one of the options is set.
-				list.Add(new AutoDiscoverHost("https://" + text + "/autodiscover/autodiscover.xml", "ROOT", "Root Domain"));
+				list.Add(new AutoDiscoverHost("https://" + mailDomain + "/autodiscover/autodiscover.xml", "ROOT", "Root Domain"));
 			}
 			if (chkExcludeHttpsAutoDiscoverDomain.Checked)
 			{
-				Log("Skipping AutoDiscover queries to autodiscover." + text + " due to registry option: ExcludeHttpsAutoDiscoverDomain");
+				Log("Skipping AutoDiscover queries to autodiscover." + mailDomain + " due to registry option: ExcludeHttpsAutoDiscoverDomain");
 			}
 			else
 			{
-				list.Add(new AutoDiscoverHost("https://autodiscover." + text + "/autodiscover/autodiscover.xml", "AUTOD", "AutoDiscover Prefixed Domain"));
+				list.Add(new AutoDiscoverHost("https://autodiscover." + mailDomain + "/autodiscover/autodiscover.xml", "AUTOD", "AutoDiscover Prefixed Domain"));
 			}
 			if (chkExcludeHttpRedirect.Checked)
 			{
@@ -258,12 +249,12 @@ namespace AutoDiscoverXMLTool
 			}
 			else
 			{
-				Log("Adding http://" + text + "/autodiscover/autodiscover.xml to list of redirection test hosts");
-				Log("Adding https://" + text + "/autodiscover/autodiscover.xml to list of redirection test hosts");
-				list.Add(new AutoDiscoverHost("http://" + text + "/autodiscover/autodiscover.xml", "REDIRECT", "XML Redirect"));
-				list.Add(new AutoDiscoverHost("http://autodiscover." + text + "/autodiscover/autodiscover.xml", "REDIRECT", "XML Redirect"));
-				list.Add(new AutoDiscoverHost("https://" + text + "/autodiscover/autodiscover.xml", "REDIRECT", "XML Redirect"));
-				list.Add(new AutoDiscoverHost("https://autodiscover." + text + "/autodiscover/autodiscover.xml", "REDIRECT", "XML Redirect"));
+				Log("Adding http://" + mailDomain + "/autodiscover/autodiscover.xml to list of redirection test hosts");
+				Log("Adding https://" + mailDomain + "/autodiscover/autodiscover.xml to list of redirection test hosts");
+				list.Add(new AutoDiscoverHost("http://" + mailDomain + "/autodiscover/autodiscover.xml", "REDIRECT", "XML Redirect"));
+				list.Add(new AutoDiscoverHost("http://autodiscover." + mailDomain + "/autodiscover/autodiscover.xml", "REDIRECT", "XML Redirect"));
+				list.Add(new AutoDiscoverHost("https://" + mailDomain + "/autodiscover/autodiscover.xml", "REDIRECT", "XML Redirect"));
+				list.Add(new AutoDiscoverHost("https://autodiscover." + mailDomain + "/autodiscover/autodiscover.xml", "REDIRECT", "XML Redirect"));
 			}
 			if (chkExcludeSrvRecord.Checked)
 			{
@@ -271,16 +262,16 @@ namespace AutoDiscoverXMLTool
 			}
 			else
 			{
-				Heijden.DNS.Resolver resolver2 = new Heijden.DNS.Resolver(list2.Select(ip => new IPEndPoint(ip, 53)).ToArray());
+				Heijden.DNS.Resolver resolver = new Heijden.DNS.Resolver(dnsServers.Select(ip => new IPEndPoint(ip, 53)).ToArray());
 				// The query name is "_autodiscover._tcp." plus the domain, such as
 				// "_autodiscover._tcp.contoso.com". Targets are added in answer order, and SRV
 				// priority and weight are not used.
-				Heijden.DNS.Response response2 = resolver2.Query("_autodiscover._tcp." + text, Heijden.DNS.QType.SRV);
-				Log("SRV query returned " + Conversions.ToString(response2.Answers.Count) + " records");
-				foreach (Heijden.DNS.RecordSRV item2 in response2.Answers.Select(answer => answer.RECORD))
+				Heijden.DNS.Response response = resolver.Query("_autodiscover._tcp." + mailDomain, Heijden.DNS.QType.SRV);
+				Log("SRV query returned " + response.Answers.Count + " records");
+				foreach (Heijden.DNS.RecordSRV srv in response.Answers.Select(answer => answer.RECORD))
 				{
-					Log("    " + item2.TARGET);
-					list.Add(new AutoDiscoverHost("https://" + item2.TARGET + "/autodiscover/autodiscover.xml", "SRV", "SRV Record Lookup"));
+					Log("    " + srv.TARGET);
+					list.Add(new AutoDiscoverHost("https://" + srv.TARGET + "/autodiscover/autodiscover.xml", "SRV", "SRV Record Lookup"));
 				}
 			}
 			return list;
@@ -295,46 +286,46 @@ namespace AutoDiscoverXMLTool
 			{
 				if (GetOutlook().Exists)
 				{
-					lblOutlookSupportsMapiHTTP.Text = Conversions.ToString(Operators.ConcatenateObject(lblOutlookSupportsMapiHTTP.Tag, (object)OutlookSupportsMapiHttp(null)));
+					lblOutlookSupportsMapiHTTP.Text = Conversions.ToString(Operators.ConcatenateObject(lblOutlookSupportsMapiHTTP.Tag, OutlookSupportsMapiHttp(null)));
 					Version version = GetOutlookVersion();
-					FileVersionInfo mSODLLVersion = GetMSODLLVersion();
-					string text = "";
+					FileVersionInfo msoVersionInfo = GetMSODLLVersion();
+					string outlookName = "";
 					switch (version.Major)
 					{
 					case 12:
-						text = "Outlook 2007";
+						outlookName = "Outlook 2007";
 						break;
 					case 14:
-						text = "Outlook 2010";
+						outlookName = "Outlook 2010";
 						break;
 					case 15:
-						text = "Outlook 2013";
+						outlookName = "Outlook 2013";
 						break;
 					case 16:
-						text = "Outlook 2016";
+						outlookName = "Outlook 2016";
 						break;
 					default:
 						// Majors below 12 are labelled 2003 or earlier. Major 13 and majors above
 						// 16 get the unreleased label.
-						text = ((version.Major >= 12) ? "Outlook 2019? (Unreleased)" : "Outlook 2003 (or earlier)");
+						outlookName = ((version.Major >= 12) ? "Outlook 2019? (Unreleased)" : "Outlook 2003 (or earlier)");
 						break;
 					}
-					lblOutlookInstallInfo.Text = "Installed: " + text + (IsOutlook64bit() ? " (64bit)" : " (32bit)") + "\r\nOutlook.exe: v" + version.ToString() + "\r\nMSO.dll: v" + mSODLLVersion.FileVersion;
+					lblOutlookInstallInfo.Text = "Installed: " + outlookName + (IsOutlook64bit() ? " (64bit)" : " (32bit)") + "\r\nOutlook.exe: v" + version.ToString() + "\r\nMSO.dll: v" + msoVersionInfo.FileVersion;
 					// new Version throws on a null or malformed file version, and the catch then
 					// reports Outlook as not installed.
-					Version version2 = new Version(GetMSODLLVersion().FileVersion);
-					Version version3 = new Version(MyProject.Computer.Info.OSVersion);
-					if (version2 != null && version2.Major != 0)
+					Version msoVersion = new Version(GetMSODLLVersion().FileVersion);
+					Version osVersion = new Version(MyProject.Computer.Info.OSVersion);
+					if (msoVersion != null && msoVersion.Major != 0)
 					{
 						// For MSO.dll 16.0.4266 on Windows 10 this gives "Microsoft Office/16.0
 						// (Windows NT 10.0; Microsoft Outlook 16.0.4266; Pro)".
-						txtUserAgent.Text = $"Microsoft Office/{version2.Major}.{version2.Minor} (Windows NT {version3.Major}.{version3.Minor}; Microsoft Outlook {version2.Major}.{version2.Minor}.{version2.Build}; Pro)";
+						txtUserAgent.Text = $"Microsoft Office/{msoVersion.Major}.{msoVersion.Minor} (Windows NT {osVersion.Major}.{osVersion.Minor}; Microsoft Outlook {msoVersion.Major}.{msoVersion.Minor}.{msoVersion.Build}; Pro)";
 					}
 					else
 					{
 						// The {0} holes here are literal zeros, giving "Microsoft Office/0.0 (...;
 						// Microsoft Outlook 0.0.0; Pro)".
-						txtUserAgent.Text = $"Microsoft Office/{0}.{0} (Windows NT {version3.Major}.{version3.Minor}; Microsoft Outlook {0}.{0}.{0}; Pro)";
+						txtUserAgent.Text = $"Microsoft Office/{0}.{0} (Windows NT {osVersion.Major}.{osVersion.Minor}; Microsoft Outlook {0}.{0}.{0}; Pro)";
 					}
 				}
 				else
@@ -343,24 +334,18 @@ namespace AutoDiscoverXMLTool
 					lblOutlookSupportsMapiHTTP.Text = "Cannot determine if Outlook is installed";
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				lblOutlookInstallInfo.Text = "Outlook does not appear to be installed on this host.";
 				lblOutlookSupportsMapiHTTP.Text = "Cannot determine if Outlook is installed";
-				ProjectData.ClearProjectError();
 			}
 			try
 			{
 				LoadOverrides();
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(ex3);
-				Exception ex4 = ex3;
-				Log(ex4.ToString());
-				ProjectData.ClearProjectError();
+				Log(ex.ToString());
 			}
 		}
 
@@ -376,23 +361,23 @@ namespace AutoDiscoverXMLTool
 			{
 				if (GetOutlook().Exists)
 				{
-					using (RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Exchange", writable: false))
+					using (RegistryKey exchangeKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Exchange", writable: false))
 					{
-						if (registryKey != null)
+						if (exchangeKey != null)
 						{
 							// With the default of false, a missing MapiHttpDisabled value unchecks
 							// the box. Missing values under the AutoDiscover key leave their boxes
 							// unchanged.
-							object value = registryKey.GetValue("MapiHttpDisabled", false);
-							if (value != null)
+							object mapiHttpDisabled = exchangeKey.GetValue("MapiHttpDisabled", false);
+							if (mapiHttpDisabled != null)
 							{
-								chkMapiHttpDisabled.Checked = Conversions.ToBoolean(value);
+								chkMapiHttpDisabled.Checked = Conversions.ToBoolean(mapiHttpDisabled);
 							}
 						}
 					}
-					using (RegistryKey registryKey2 = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Office", writable: false))
+					using (RegistryKey officeKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Office", writable: false))
 					{
-						if (registryKey2 != null)
+						if (officeKey != null)
 						{
 							Version version;
 							try
@@ -401,11 +386,8 @@ namespace AutoDiscoverXMLTool
 							}
 							catch (Exception ex)
 							{
-								ProjectData.SetProjectError(ex);
-								Exception ex2 = ex;
-								File.AppendAllText(MyProject.Application.Info.DirectoryPath + "\\UnhandledExceptions.txt", DateAndTime.Now.ToString("s") + ":: " + Process.GetCurrentProcess().ProcessName + " - Current Method: frmMain.LoadOverrides\r\n\t" + ex2.Message + "\r\n\r\n\r\n");
+								File.AppendAllText(MyProject.Application.Info.DirectoryPath + "\\UnhandledExceptions.txt", DateAndTime.Now.ToString("s") + ":: " + Process.GetCurrentProcess().ProcessName + " - Current Method: frmMain.LoadOverrides\r\n\t" + ex.Message + "\r\n\r\n\r\n");
 								version = GetOutlookVersion();
-								ProjectData.ClearProjectError();
 							}
 							if (version == null)
 							{
@@ -413,134 +395,107 @@ namespace AutoDiscoverXMLTool
 							}
 							// For example, version 16.0.x opens "16.0\Outlook\AutoDiscover" under
 							// Software\Microsoft\Office.
-							using (RegistryKey registryKey3 = registryKey2.OpenSubKey(version.Major.ToString() + "." + version.Minor + "\\Outlook\\AutoDiscover"))
+							using (RegistryKey autoDiscoverKey = officeKey.OpenSubKey(version.Major.ToString() + "." + version.Minor + "\\Outlook\\AutoDiscover"))
 							{
-								if (registryKey3 != null)
+								if (autoDiscoverKey != null)
 								{
-									object value2 = registryKey3.GetValue("preferLocalXML");
-									if (value2 != null)
+									object preferLocalXml = autoDiscoverKey.GetValue("preferLocalXML");
+									if (preferLocalXml != null)
 									{
 										try
 										{
-											chkPreferLocalXML.Checked = Conversions.ToBoolean(value2);
+											chkPreferLocalXML.Checked = Conversions.ToBoolean(preferLocalXml);
 										}
-										catch (Exception ex3)
+										catch (Exception)
 										{
-											ProjectData.SetProjectError(ex3);
-											Exception ex4 = ex3;
-											ProjectData.ClearProjectError();
 										}
 									}
-									object value3 = registryKey3.GetValue("ExcludeHttpRedirect");
-									if (value3 != null)
+									object excludeHttpRedirect = autoDiscoverKey.GetValue("ExcludeHttpRedirect");
+									if (excludeHttpRedirect != null)
 									{
 										try
 										{
-											chkExcludeHttpRedirect.Checked = Conversions.ToBoolean(value3);
+											chkExcludeHttpRedirect.Checked = Conversions.ToBoolean(excludeHttpRedirect);
 										}
-										catch (Exception ex5)
+										catch (Exception)
 										{
-											ProjectData.SetProjectError(ex5);
-											Exception ex6 = ex5;
-											ProjectData.ClearProjectError();
 										}
 									}
-									object value4 = registryKey3.GetValue("ExcludeHttpsAutoDiscoverDomain");
-									if (value4 != null)
+									object excludeHttpsAutoDiscoverDomain = autoDiscoverKey.GetValue("ExcludeHttpsAutoDiscoverDomain");
+									if (excludeHttpsAutoDiscoverDomain != null)
 									{
 										try
 										{
-											chkExcludeHttpsAutoDiscoverDomain.Checked = Conversions.ToBoolean(value4);
+											chkExcludeHttpsAutoDiscoverDomain.Checked = Conversions.ToBoolean(excludeHttpsAutoDiscoverDomain);
 										}
-										catch (Exception ex7)
+										catch (Exception)
 										{
-											ProjectData.SetProjectError(ex7);
-											Exception ex8 = ex7;
-											ProjectData.ClearProjectError();
 										}
 									}
-									object value5 = registryKey3.GetValue("ExcludeHttpsRootDomain");
-									if (value5 != null)
+									object excludeHttpsRootDomain = autoDiscoverKey.GetValue("ExcludeHttpsRootDomain");
+									if (excludeHttpsRootDomain != null)
 									{
 										try
 										{
-											chkExcludeHttpsRootDomain.Checked = Conversions.ToBoolean(value5);
+											chkExcludeHttpsRootDomain.Checked = Conversions.ToBoolean(excludeHttpsRootDomain);
 										}
-										catch (Exception ex9)
+										catch (Exception)
 										{
-											ProjectData.SetProjectError(ex9);
-											Exception ex10 = ex9;
-											ProjectData.ClearProjectError();
 										}
 									}
-									object value6 = registryKey3.GetValue("ExcludeScpLookup");
-									if (value6 != null)
+									object excludeScpLookup = autoDiscoverKey.GetValue("ExcludeScpLookup");
+									if (excludeScpLookup != null)
 									{
 										try
 										{
-											chkExcludeScpLookup.Checked = Conversions.ToBoolean(value6);
+											chkExcludeScpLookup.Checked = Conversions.ToBoolean(excludeScpLookup);
 										}
-										catch (Exception ex11)
+										catch (Exception)
 										{
-											ProjectData.SetProjectError(ex11);
-											Exception ex12 = ex11;
-											ProjectData.ClearProjectError();
 										}
 									}
-									object value7 = registryKey3.GetValue("ExcludeSrvRecord");
-									if (value7 != null)
+									object excludeSrvRecord = autoDiscoverKey.GetValue("ExcludeSrvRecord");
+									if (excludeSrvRecord != null)
 									{
 										try
 										{
-											chkExcludeSrvRecord.Checked = Conversions.ToBoolean(value7);
+											chkExcludeSrvRecord.Checked = Conversions.ToBoolean(excludeSrvRecord);
 										}
-										catch (Exception ex13)
+										catch (Exception)
 										{
-											ProjectData.SetProjectError(ex13);
-											Exception ex14 = ex13;
-											ProjectData.ClearProjectError();
 										}
 									}
-									object value8 = registryKey3.GetValue("ExcludeLastKnownGoodURL");
-									if (value8 != null)
+									object excludeLastKnownGoodUrl = autoDiscoverKey.GetValue("ExcludeLastKnownGoodURL");
+									if (excludeLastKnownGoodUrl != null)
 									{
 										try
 										{
-											chkExcludeLastKnownGoodURL.Checked = Conversions.ToBoolean(value8);
+											chkExcludeLastKnownGoodURL.Checked = Conversions.ToBoolean(excludeLastKnownGoodUrl);
 										}
-										catch (Exception ex15)
+										catch (Exception)
 										{
-											ProjectData.SetProjectError(ex15);
-											Exception ex16 = ex15;
-											ProjectData.ClearProjectError();
 										}
 									}
-									object value9 = registryKey3.GetValue("ExcludeExplicitO365Endpoint");
-									if (value9 != null)
+									object excludeExplicitO365Endpoint = autoDiscoverKey.GetValue("ExcludeExplicitO365Endpoint");
+									if (excludeExplicitO365Endpoint != null)
 									{
 										try
 										{
-											chkExcludeExplicitO365Endpoint.Checked = Conversions.ToBoolean(value9);
+											chkExcludeExplicitO365Endpoint.Checked = Conversions.ToBoolean(excludeExplicitO365Endpoint);
 										}
-										catch (Exception ex17)
+										catch (Exception)
 										{
-											ProjectData.SetProjectError(ex17);
-											Exception ex18 = ex17;
-											ProjectData.ClearProjectError();
 										}
 									}
-									object value10 = registryKey3.GetValue("ShowCertErrors");
-									if (value10 != null)
+									object showCertErrors = autoDiscoverKey.GetValue("ShowCertErrors");
+									if (showCertErrors != null)
 									{
 										try
 										{
-											chkShowCertErrors.Checked = Conversions.ToBoolean(value10);
+											chkShowCertErrors.Checked = Conversions.ToBoolean(showCertErrors);
 										}
-										catch (Exception ex19)
+										catch (Exception)
 										{
-											ProjectData.SetProjectError(ex19);
-											Exception ex20 = ex19;
-											ProjectData.ClearProjectError();
 										}
 									}
 								}
@@ -549,13 +504,10 @@ namespace AutoDiscoverXMLTool
 					}
 				}
 			}
-			catch (Exception ex21)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(ex21);
-				Exception ex22 = ex21;
-				Interaction.MsgBox(ex22.Message, MsgBoxStyle.Exclamation, "Error loading Outlook AutoDiscover Overrides");
-				txtLog.Text = ex22.ToString();
-				ProjectData.ClearProjectError();
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation, "Error loading Outlook AutoDiscover Overrides");
+				txtLog.Text = ex.ToString();
 			}
 			lblOverrides.Visible = OverrideExists();
 		}
@@ -577,8 +529,8 @@ namespace AutoDiscoverXMLTool
 			{
 				txtLog.SelectionStart = checked(txtLog.TextLength - 1);
 			}
-			string text = DateTime.Now.ToString("s") + " :: ";
-			txtLog.AppendText(text + msg.Replace("\r\n", "\r\n" + new string('\t', 3)) + "\r\n");
+			string timestamp = DateTime.Now.ToString("s") + " :: ";
+			txtLog.AppendText(timestamp + msg.Replace("\r\n", "\r\n" + new string('\t', 3)) + "\r\n");
 		}
 	}
 }
