@@ -321,19 +321,16 @@ namespace AutoDiscoverXMLTool
 
         private ProgressBar progAutoQuery { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
 
-        [SpecialName]
         private int GetXmlScrollPosition()
         {
-            return GetScrollPos(txtXML.Handle, 1);
+            return GetScrollPos(txtXML.Handle, SB_VERT);
         }
 
-        [SpecialName]
         private void RunGetXml()
         {
             btnGetXml_Click(null, null);
         }
 
-        [SpecialName]
         private bool ValidateGetXmlInput()
         {
             txtLog.Clear();
@@ -382,14 +379,12 @@ namespace AutoDiscoverXMLTool
             return true;
         }
 
-        [SpecialName]
         private void UseOffice365Host()
         {
             txtAutoDiscoverHost.Text = "autodiscover-s.outlook.com";
         }
 
 
-        [SpecialName]
         private void CompleteGetXml()
         {
             tabsMain.Enabled = true;
@@ -409,10 +404,10 @@ namespace AutoDiscoverXMLTool
             public string HostTypeDescription;
             private int? _hash;
 
-            public AutoDiscoverHost(string uRL, string hostType, string hostTypeDescription)
+            public AutoDiscoverHost(string url, string hostType, string hostTypeDescription)
             {
                 this = default;
-                this.URL = uRL;
+                this.URL = url;
                 this.HostType = hostType;
                 this.HostTypeDescription = hostTypeDescription;
             }
@@ -513,14 +508,12 @@ namespace AutoDiscoverXMLTool
             public static Func<Tuple<string, string, object>, bool> TupleFilter;
             public static Func<Tuple<string, string, object>, bool> TupleFilter2;
 
-            [SpecialName]
             internal void ShowUnauthorizedMessage()
             {
                 Interaction.MsgBox("Last response from server was: 401 'Unauthorized'.\r\nThis often indicates a bad username/password combination.", MsgBoxStyle.Information, "[401] Unauthorized");
             }
 
-            [SpecialName]
-            internal bool AcceptAnyCertificate(object s, X509Certificate c, X509Chain ch, SslPolicyErrors e)
+            internal bool AcceptValidCertificate(object s, X509Certificate c, X509Chain ch, SslPolicyErrors e)
             {
                 return e == SslPolicyErrors.None;
             }
@@ -536,22 +529,21 @@ namespace AutoDiscoverXMLTool
 
             public MethodInvoker handler;
 
-            public ScrollState(ScrollState arg0)
+            public ScrollState(ScrollState other)
             {
-                if (arg0 != null)
+                if (other != null)
                 {
-                    scrollMin = arg0.scrollMin;
-                    scrollMax = arg0.scrollMax;
+                    scrollMin = other.scrollMin;
+                    scrollMax = other.scrollMax;
                 }
             }
 
-            [SpecialName]
             internal void SaveScrollPosition()
             {
                 try
                 {
-                    GetScrollRange(form.txtXML.Handle, 1, ref scrollMin, ref scrollMax);
-                    form.xmlScrollPos = Conversions.ToDouble(Operators.DivideObject(form.Invoke(new Func<int>(() => GetScrollPos(form.txtXML.Handle, 1))), scrollMax));
+                    GetScrollRange(form.txtXML.Handle, SB_VERT, ref scrollMin, ref scrollMax);
+                    form.xmlScrollPos = Conversions.ToDouble(Operators.DivideObject(form.Invoke(new Func<int>(() => GetScrollPos(form.txtXML.Handle, SB_VERT))), scrollMax));
                     if (double.IsNaN(form.xmlScrollPos))
                         form.xmlScrollPos = 0.0;
                 }
@@ -560,14 +552,13 @@ namespace AutoDiscoverXMLTool
                 }
             }
 
-            [SpecialName]
             internal void RestoreScrollPosition()
             {
                 try
                 {
-                    GetScrollRange(form.txtXML.Handle, 1, ref scrollMin, ref scrollMax);
-                    SetScrollPos(form.txtXML.Handle, 1, checked((int)Math.Round(form.xmlScrollPos * scrollMax)), true);
-                    SendMessage(form.txtXML.Handle, EM_LINESCROLL, 0, checked((int)Math.Round(unchecked(form.txtXML.Lines.Length) * form.xmlScrollPos - 1.0)));
+                    GetScrollRange(form.txtXML.Handle, SB_VERT, ref scrollMin, ref scrollMax);
+                    SetScrollPos(form.txtXML.Handle, SB_VERT, checked((int)Math.Round(form.xmlScrollPos * scrollMax)), true);
+                    SendMessage(form.txtXML.Handle, EM_LINESCROLL, 0, checked((int)Math.Round(form.txtXML.Lines.Length * form.xmlScrollPos - 1.0)));
                 }
                 catch (Exception)
                 {
@@ -581,13 +572,12 @@ namespace AutoDiscoverXMLTool
 
             public ScrollState parent;
 
-            public HeaderParser(HeaderParser arg0)
+            public HeaderParser(HeaderParser other)
             {
-                if (arg0 != null)
-                    headers = arg0.headers;
+                if (other != null)
+                    headers = other.headers;
             }
 
-            [SpecialName]
             internal void ParseCustomHeaders()
             {
                 if (parent.form.txtHTTPHeaders.TextLength != 0)
@@ -611,13 +601,12 @@ namespace AutoDiscoverXMLTool
 
             public ScrollState parent;
 
-            public ErrorLogger(ErrorLogger arg0)
+            public ErrorLogger(ErrorLogger other)
             {
-                if (arg0 != null)
-                    error = arg0.error;
+                if (other != null)
+                    error = other.error;
             }
 
-            [SpecialName]
             internal void AppendErrorToLog()
             {
                 parent.form.txtLog.AppendText(error.ToString());
@@ -630,7 +619,6 @@ namespace AutoDiscoverXMLTool
 
             public frmMain form;
 
-            [SpecialName]
             internal void WriteLog()
             {
                 form.Log(message);
@@ -645,16 +633,15 @@ namespace AutoDiscoverXMLTool
 
             public ResponseState parent;
 
-            public XmlResult(XmlResult arg0)
+            public XmlResult(XmlResult other)
             {
-                if (arg0 != null)
+                if (other != null)
                 {
-                    xml = arg0.xml;
-                    node = arg0.node;
+                    xml = other.xml;
+                    node = other.node;
                 }
             }
 
-            [SpecialName]
             internal void ShowXml()
             {
                 parent.parent.form.txtXML.Text = xml;
@@ -671,19 +658,17 @@ namespace AutoDiscoverXMLTool
 
             public CredentialState parent;
 
-            public ResponseState(ResponseState arg0)
+            public ResponseState(ResponseState other)
             {
-                if (arg0 != null)
-                    response = arg0.response;
+                if (other != null)
+                    response = other.response;
             }
 
-            [SpecialName]
             internal void ShowResponse()
             {
                 parent.form.gridResponse.SelectedObject = response;
             }
 
-            [SpecialName]
             internal void ShowHeaders()
             {
                 parent.form.listHeaderNames.Items.Clear();
@@ -694,7 +679,7 @@ namespace AutoDiscoverXMLTool
                     enumerator = response.Headers.GetEnumerator();
                     while (enumerator.MoveNext())
                     {
-                        object keyObj = RuntimeHelpers.GetObjectValue(enumerator.Current);
+                        object keyObj = enumerator.Current;
                         parent.form.listHeaderNames.Items.Add(keyObj.ToString());
                         parent.form.listHeaderValues.Items.Add(response.Headers[keyObj.ToString()]);
                     }
@@ -714,13 +699,12 @@ namespace AutoDiscoverXMLTool
 
             public frmMain form;
 
-            public CredentialState(CredentialState arg0)
+            public CredentialState(CredentialState other)
             {
-                if (arg0 != null)
-                    credential = arg0.credential;
+                if (other != null)
+                    credential = other.credential;
             }
 
-            [SpecialName]
             internal (string FullToken, string CleanToken, DateTime TokenExpiry) GetToken()
             {
                 return form.GetModernAuthToken(form, credential.UserName, credential.Password);
@@ -735,16 +719,15 @@ namespace AutoDiscoverXMLTool
 
             public TokenRequest parent;
 
-            public TokenState(TokenState arg0)
+            public TokenState(TokenState other)
             {
-                if (arg0 != null)
+                if (other != null)
                 {
-                    token = arg0.token;
-                    tokenReady = arg0.tokenReady;
+                    token = other.token;
+                    tokenReady = other.tokenReady;
                 }
             }
 
-            [SpecialName]
             internal void FetchToken()
             {
                 token = parent.form.GetModernAuthToken(parent.owner, parent.userName, parent.password);
@@ -766,15 +749,15 @@ namespace AutoDiscoverXMLTool
 
             public frmMain form;
 
-            public TokenRequest(TokenRequest arg0)
+            public TokenRequest(TokenRequest other)
             {
-                if (arg0 != null)
+                if (other != null)
                 {
-                    owner = arg0.owner;
-                    userName = arg0.userName;
-                    password = arg0.password;
-                    waitHandle = arg0.waitHandle;
-                    message = arg0.message;
+                    owner = other.owner;
+                    userName = other.userName;
+                    password = other.password;
+                    waitHandle = other.waitHandle;
+                    message = other.message;
                 }
             }
         }
@@ -785,10 +768,10 @@ namespace AutoDiscoverXMLTool
 
             public TokenRequest parent;
 
-            public BrowserState(BrowserState arg0)
+            public BrowserState(BrowserState other)
             {
-                if (arg0 != null)
-                    browser = arg0.browser;
+                if (other != null)
+                    browser = other.browser;
             }
         }
     }
