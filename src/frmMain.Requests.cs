@@ -74,12 +74,12 @@ namespace AutoDiscoverXMLTool
                 Log("Server response data is:\r\n" + strResponse);
 
                 // Only the first action element is read, and its value is compared after ToLower.
-                var m_ = Regex.Match(strResponse, "<action>(?<action>[^<]+)", RegexOptions.IgnoreCase);
-                if (m_.Success)
+                var actionMatch = Regex.Match(strResponse, "<action>(?<action>[^<]+)", RegexOptions.IgnoreCase);
+                if (actionMatch.Success)
                 {
-                    Log("Server response has an XML action of: " + m_.Groups["action"].Value);
+                    Log("Server response has an XML action of: " + actionMatch.Groups["action"].Value);
 
-                    if (m_.Groups["action"].Value.ToLower() == "redirecturl")
+                    if (actionMatch.Groups["action"].Value.ToLower() == "redirecturl")
                     {
                         var m = Regex.Match(strResponse, "<redirectUrl>(?<url>[^<]+)", RegexOptions.IgnoreCase);
                         if (m.Success)
@@ -94,7 +94,7 @@ namespace AutoDiscoverXMLTool
                         }
 
                     }
-                    else if (m_.Groups["action"].Value.ToLower() == "redirectaddr")
+                    else if (actionMatch.Groups["action"].Value.ToLower() == "redirectaddr")
                     {
                         var m = Regex.Match(strResponse, "<redirectAddr>(?<url>[^<]+)", RegexOptions.IgnoreCase);
                         if (m.Success)
@@ -499,7 +499,7 @@ namespace AutoDiscoverXMLTool
 
             var we = new ManualResetEventSlim();
 
-            string accessToken = null;
+            string authorizationCode = null;
 
             using (Form dlgWebRedir = new Form())
             {
@@ -544,7 +544,7 @@ namespace AutoDiscoverXMLTool
                             var match = Regex.Match(query, "(?<=code=)[^&]+", RegexOptions.IgnoreCase).Value;
 
                             if (match != null)
-                                accessToken = Uri.UnescapeDataString(match);
+                                authorizationCode = Uri.UnescapeDataString(match);
 
                             dlgWebRedir.DialogResult = DialogResult.OK;
 
@@ -554,7 +554,7 @@ namespace AutoDiscoverXMLTool
                             var match = Regex.Match(query, "(?<=error=)[^&]+", RegexOptions.IgnoreCase).Value;
 
                             if (match != null)
-                                accessToken = "error=" + match;
+                                authorizationCode = "error=" + match;
 
                             dlgWebRedir.DialogResult = DialogResult.OK;
                         }
@@ -576,7 +576,7 @@ namespace AutoDiscoverXMLTool
                             var match = Regex.Match(query, "(?<=code=)[^&]+", RegexOptions.IgnoreCase).Value;
 
                             if (match != null)
-                                accessToken = Uri.UnescapeDataString(match);
+                                authorizationCode = Uri.UnescapeDataString(match);
 
                             dlgWebRedir.DialogResult = DialogResult.OK;
 
@@ -586,7 +586,7 @@ namespace AutoDiscoverXMLTool
                             var match = Regex.Match(query, "(?<=error=)[^&]+", RegexOptions.IgnoreCase).Value;
 
                             if (match != null)
-                                accessToken = "error=" + match;
+                                authorizationCode = "error=" + match;
 
                             dlgWebRedir.DialogResult = DialogResult.OK;
 
@@ -645,12 +645,12 @@ namespace AutoDiscoverXMLTool
 
             // The value captured by the browser handlers is sent as the authorization code in the
             // token request.
-            if (!String.IsNullOrEmpty(accessToken))
+            if (!String.IsNullOrEmpty(authorizationCode))
             {
                 Dictionary<string, string> formData = new Dictionary<string, string>();
                 formData["grant_type"] = "authorization_code";
                 formData["client_id"] = clientId;
-                formData["code"] = accessToken;
+                formData["code"] = authorizationCode;
                 formData["redirect_uri"] = replyUrl;
 
 
@@ -659,21 +659,21 @@ namespace AutoDiscoverXMLTool
                     var encodedContent = new FormUrlEncodedContent(formData);
                     // GetAwaiter().GetResult() blocks this thread until the token response
                     // arrives.
-                    var responseMessage = client.PostAsync("https://login.windows.net/common/oauth2/token", encodedContent).GetAwaiter();
-                    var response = responseMessage.GetResult();
+                    var responseAwaiter = client.PostAsync("https://login.windows.net/common/oauth2/token", encodedContent).GetAwaiter();
+                    var response = responseAwaiter.GetResult();
 
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
                         var contentAwaiter = response.Content.ReadAsStringAsync().GetAwaiter();
                         var content = contentAwaiter.GetResult();
 
-                        var accesstoken = Regex.Match(content, "(?<=\"access_token\"\\s*:\\s*\")[^\"]+", RegexOptions.IgnoreCase).Value;
+                        var accessToken = Regex.Match(content, "(?<=\"access_token\"\\s*:\\s*\")[^\"]+", RegexOptions.IgnoreCase).Value;
                         var handler = new System.IdentityModel.Tokens.Jwt.JwtSecurityTokenHandler();
-                        var jwt = handler.ReadJwtToken(accesstoken);
+                        var jwt = handler.ReadJwtToken(accessToken);
                         var str = jwt.ToString();
                         var oid = Regex.Match(str, "(?<=\"oid*\"\\s*:\\s*\")[0-9a-f-]{36}", RegexOptions.IgnoreCase).Value;
                         var upn = Regex.Match(str, "(?<=\"upn\"\\s*:\\s*\")[^\"]+", RegexOptions.IgnoreCase).Value;
-                        var tentid = Regex.Match(str, "(?<=\"tid\"\\s*:\\s*\")[0-9-a-f-]{36}", RegexOptions.IgnoreCase).Value;
+                        var tenantId = Regex.Match(str, "(?<=\"tid\"\\s*:\\s*\")[0-9-a-f-]{36}", RegexOptions.IgnoreCase).Value;
                         var refreshToken = Regex.Match(content, "(?<=\"refresh_token\"\\s*:\\s*\")[^\"]+", RegexOptions.IgnoreCase).Value;
                         // expires_in is matched only as a quoted string value.
                         var expiresSeconds = Conversions.ToInteger(Regex.Match(content, "(?<=\"expires_in\"\\s*:\\s*\")[^\"]+").Value);
@@ -681,7 +681,7 @@ namespace AutoDiscoverXMLTool
                         // The expiry is the current UTC time plus expires_in. For example, "3599"
                         // expires about an hour from now, and the check on the cache compares
                         // against that.
-                        _tokenCache[Username] = (accesstoken, refreshToken, DateTime.UtcNow.AddSeconds(expiresSeconds));
+                        _tokenCache[Username] = (accessToken, refreshToken, DateTime.UtcNow.AddSeconds(expiresSeconds));
                         res = _tokenCache[Username];
 
 
@@ -730,8 +730,8 @@ namespace AutoDiscoverXMLTool
                 using (HttpClient client = new HttpClient())
                 {
                     var encodedContent = new FormUrlEncodedContent(formData);
-                    var responseMessage = client.PostAsync("https://login.windows.net/common/oauth2/token", encodedContent).GetAwaiter();
-                    var response = responseMessage.GetResult();
+                    var responseAwaiter = client.PostAsync("https://login.windows.net/common/oauth2/token", encodedContent).GetAwaiter();
+                    var response = responseAwaiter.GetResult();
 
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
@@ -744,7 +744,7 @@ namespace AutoDiscoverXMLTool
                         var str = jwt.ToString();
                         var oid = Regex.Match(str, "(?<=\"oid*\"\\s*:\\s*\")[0-9a-f-]{36}", RegexOptions.IgnoreCase).Value;
                         var upn = Regex.Match(str, "(?<=\"upn\"\\s*:\\s*\")[^\"]+", RegexOptions.IgnoreCase).Value;
-                        var tentid = Regex.Match(str, "(?<=\"tid\"\\s*:\\s*\")[0-9-a-f-]{36}", RegexOptions.IgnoreCase).Value;
+                        var tenantId = Regex.Match(str, "(?<=\"tid\"\\s*:\\s*\")[0-9-a-f-]{36}", RegexOptions.IgnoreCase).Value;
                         refreshToken = Regex.Match(content, "(?<=\"refresh_token\"\\s*:\\s*\")[^\"]+", RegexOptions.IgnoreCase).Value;
                         var expiresSeconds = Conversions.ToInteger(Regex.Match(content, "(?<=\"expires_in\"\\s*:\\s*\")[^\"]+").Value);
 
@@ -772,15 +772,15 @@ namespace AutoDiscoverXMLTool
         /// Returns the oid, upn and tid claims from the token, without checking its signature. A
         /// missing claim gives an empty string.
         /// </summary>
-        public (string, string, string) CrackModernAuthToken(string accesstoken)
+        public (string, string, string) CrackModernAuthToken(string accessToken)
         {
             var handler = new System.IdentityModel.Tokens.Jwt.JwtSecurityTokenHandler();
-            var jwt = handler.ReadJwtToken(accesstoken);
+            var jwt = handler.ReadJwtToken(accessToken);
             var str = jwt.ToString();
             var oid = Regex.Match(str, "(?<=\"oid*\"\\s*:\\s*\")[0-9a-f-]{36}", RegexOptions.IgnoreCase).Value;
             var upn = Regex.Match(str, "(?<=\"upn\"\\s*:\\s*\")[^\"]+", RegexOptions.IgnoreCase).Value;
-            var tentid = Regex.Match(str, "(?<=\"tid\"\\s*:\\s*\")[0-9-a-f-]{36}", RegexOptions.IgnoreCase).Value;
-            return (oid, upn, tentid);
+            var tenantId = Regex.Match(str, "(?<=\"tid\"\\s*:\\s*\")[0-9-a-f-]{36}", RegexOptions.IgnoreCase).Value;
+            return (oid, upn, tenantId);
         }
         /// <summary>
         /// Builds the user agent from the OS version, the Outlook version and the file version of
