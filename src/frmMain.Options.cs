@@ -378,14 +378,14 @@ namespace AutoDiscoverXMLTool
 			// The path is checked again because the file may have gone since the scan.
 			if (File.Exists(Conversions.ToString(cboLocalXmlDomains.SelectedValue)))
 			{
-				string d = File.ReadAllText(Conversions.ToString(cboLocalXmlDomains.SelectedValue));
+				string xml = File.ReadAllText(Conversions.ToString(cboLocalXmlDomains.SelectedValue));
 				// The object initializer assigns XmlResolver before InnerXml, so the document is
 				// parsed with no resolver. Malformed XML is reported, and txtXML and the grid keep
 				// what they showed.
 				try
 				{
-					var node = new NodeWrapper(new XmlDocument() { XmlResolver = null, InnerXml = d });
-					txtXML.Text = d;
+					var node = new NodeWrapper(new XmlDocument() { XmlResolver = null, InnerXml = xml });
+					txtXML.Text = xml;
 					this.gridXML.SelectedObject = node;
 					tabsMain.SelectedTab = pageXML;
 				}

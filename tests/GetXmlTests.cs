@@ -204,13 +204,13 @@ namespace AutoDiscoverXMLTool.Tests
             File.WriteAllText(Path.Combine(outlookData, new string('b', 32) + " - autodiscover.xml"),
                 "<AutoDiscoverSMTPAddress>someone@fabrikam.com</AutoDiscoverSMTPAddress><OWAUrl AuthenticationMethod=\"Basic\">https://mail.fabrikam.com/owa/</OWAUrl>");
             Environment.SetEnvironmentVariable("localappdata", Path.GetDirectoryName(Path.GetDirectoryName(outlookData)));
-            const string Path_ = "/autodiscover/autodiscover.xml";
+            const string ServicePath = "/autodiscover/autodiscover.xml";
             Ui.Run(() =>
             {
                 using (var form = new frmMain())
                 {
                     form.txtMailboxID.Text = "user@contoso.onmicrosoft.com";
-                    Assert.Equal(new[] { "O365 https://autodiscover-s.outlook.com" + Path_ }, Candidates(form));
+                    Assert.Equal(new[] { "O365 https://autodiscover-s.outlook.com" + ServicePath }, Candidates(form));
 
                     form.txtMailboxID.Text = "user@contoso.com";
                     form.chkExcludeExplicitO365Endpoint.Checked = true;
@@ -218,13 +218,13 @@ namespace AutoDiscoverXMLTool.Tests
                     form.chkExcludeSrvRecord.Checked = true;
                     Assert.Equal(new[]
                     {
-                        "CACHED https://mail.contoso.com" + Path_,
-                        "ROOT https://contoso.com" + Path_,
-                        "AUTOD https://autodiscover.contoso.com" + Path_,
-                        "REDIRECT http://contoso.com" + Path_,
-                        "REDIRECT http://autodiscover.contoso.com" + Path_,
-                        "REDIRECT https://contoso.com" + Path_,
-                        "REDIRECT https://autodiscover.contoso.com" + Path_,
+                        "CACHED https://mail.contoso.com" + ServicePath,
+                        "ROOT https://contoso.com" + ServicePath,
+                        "AUTOD https://autodiscover.contoso.com" + ServicePath,
+                        "REDIRECT http://contoso.com" + ServicePath,
+                        "REDIRECT http://autodiscover.contoso.com" + ServicePath,
+                        "REDIRECT https://contoso.com" + ServicePath,
+                        "REDIRECT https://autodiscover.contoso.com" + ServicePath,
                     }, Candidates(form));
 
                     form.chkExcludeCachedXmlFiles.Checked = true;
